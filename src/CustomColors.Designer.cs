@@ -20,7 +20,7 @@ namespace NORLADOR
         private System.Windows.Forms.TextBox _textBox4;
         private System.Windows.Forms.TextBox _textBox5;
         private System.Windows.Forms.TextBox _textBox6;
-        public Settings settings;
+        public NORLADOR.Settings settings;
 
         protected override void Dispose(bool disposing)
         {

@@ -9,7 +9,7 @@ namespace NORLADOR
         /// Edits the six descendant-level colours in settings.descendencyColors. It must have at
         /// least six entries, or the indexing throws.
         /// </summary>
-        public CustomColors(Settings theSettings)
+        public CustomColors(NORLADOR.Settings theSettings)
         {
 
             InitializeComponent();

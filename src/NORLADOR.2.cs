@@ -233,7 +233,7 @@ namespace NORLADOR
 					/* Save Settings in Registry */
 					rkOurRootKey.SetValue(Resource1.RESOURCE_INPUT_FILE, this._textBoxGEDCOMInputFile.Text, RegistryValueKind.String);
 					rkOurRootKey.SetValue(Resource1.RESOURCE_OUTPUT_DIRECTORY, this._textBoxOutputFile.Text, RegistryValueKind.String);
-					rkOurRootKey.SetValue(Resource1.RESOURCE_OUTPUT_FILE_EXTENTIONS, this.outputFileExtensions, RegistryValueKind.String );
+					rkOurRootKey.SetValue(Resource1.RESOURCE_OUTPUT_FILE_EXTENTIONS, this.outputFileExtensions.ToString(), RegistryValueKind.String );
 					rkOurRootKey.SetValue(Resource1.RESOURCE_OUTPUT_FILE_EXTENTIONS_STRING, this._textBoxOtherExtention.Text, RegistryValueKind.String );
 					for(int ii = 0; ii < (int)EnumSharedDataType.enumEntriesInLanguageArray; ++ii )
 					{

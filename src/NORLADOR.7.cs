@@ -243,6 +243,14 @@ namespace NORLADOR
             }
         }
 
+        /// <summary>
+        /// Bits of debugFlags beyond the six that DebugDialog sets.
+        /// </summary>
+        public enum DebugFlags
+        {
+            DEBUG_NORLADOR_MEGA = 64
+        }
+
         private delegate void ChangeButtonStateCallBack();
 
         /// <summary>

@@ -146,6 +146,41 @@ namespace NORLADOR
        private const int WILL = 129;
 
        /// <summary>
+       /// The kinds that the GEDCOM reader switches on, under the names its cases use.
+       /// </summary>
+       private const int TOKEN_INDI = INDIVIDUAL;
+       private const int TOKEN_FAM = FAMILY;
+       private const int TOKEN_NOTE = NOTE;
+       private const int TOKEN_SOURCE = SOURCE;
+       private const int TOKEN_CONT = CONT;
+       private const int TOKEN_CONC = CONC;
+       private const int TOKEN_CHARACTER_SET = CHARSET;
+       private const int TOKEN_NAME = NAME;
+       private const int TOKEN_SEX = SEX;
+       private const int TOKEN_TITLE = TITLE;
+       private const int TOKEN_PUBLICATION = PUBLICATION;
+       private const int TOKEN_AUTHOR = AUTHOR;
+       private const int TOKEN_WIFE = WIFE;
+       private const int TOKEN_HUSBAND = HUSBAND;
+       private const int TOKEN_CHILD = CHILD;
+       private const int TOKEN_ALIAS = ALIAS;
+       private const int TOKEN_FAMILY_SPOUCE = FAMS;
+       private const int TOKEN_FAMILY_CHILD = FAMC;
+       private const int TOKEN_LDS_BAPTISM = BAPTISML;
+       private const int TOKEN_BAPTISM = BAPTISM;
+       private const int TOKEN_BIRTH = BIRTH;
+       private const int TOKEN_BURIAL = BURIAL;
+       private const int TOKEN_CHRISTENING = CHRISTENING;
+       private const int TOKEN_ADULT_CHRISTENING = CHRISTENINGA;
+       private const int TOKEN_DEATH = DEATH;
+       private const int TOKEN_MARRIAGE = MARRIAGE;
+       private const int TOKEN_DIVORSE = DIVORCE;
+       private const int TOKEN_EVENT = EVENT;
+       private const int TOKEN_TYPE = TYPE;
+       private const int TOKEN_DATE = DATE;
+       private const int TOKEN_PLACE = PLACE;
+
+       /// <summary>
        /// Maps the first character of a name to an alphabetical index slot: 0-25 for A-Z, and 26
        /// for anything that has no slot. When char_set is 2, some non-ASCII letters also get a
        /// slot, above 26. GetAlpha performs the reverse mapping.

@@ -1,6 +1,5 @@
 namespace NORLADOR
 {
-    using NORLADOR.Properties;
     using System;
     using System.IO;
     using System.Net;

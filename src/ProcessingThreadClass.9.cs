@@ -212,7 +212,7 @@ namespace NORLADOR
 		}
 
 		public class individual_s {
-			public individual_s(privacy theSettings)
+			public individual_s(NORLADOR.privacy theSettings)
 			{
 				privacySettings = theSettings;
 				index			= 0;
@@ -452,7 +452,7 @@ namespace NORLADOR
 			detail_struct cristening;		//	Cristening
 			detail_struct baptism;			//	Baptism
 			detail_struct burial;			//	Burial
-			privacy privacySettings;
+			NORLADOR.privacy privacySettings;
 		}
 
 		public class family_s {

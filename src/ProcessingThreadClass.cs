@@ -25,19 +25,39 @@ public partial class ProcessingThreadClass
   public const int SWEDISH = 12;
   public const int CANADIAN = 13;
   public const int NUMBER_OF_LANGUAGES = 14;
+  // The same language indexes under the names the settings code uses. The custom translation
+  // is the French Canadian slot.
+  public const int LANGUAGE_ENGLISH = ENGLISH;
+  public const int LANGUAGE_FRENCH = FRENCH;
+  public const int LANGUAGE_GERMAN = GERMAN;
+  public const int LANGUAGE_DUTCH = DUTCH;
+  public const int LANGUAGE_SPANISH = SPANISH;
+  public const int LANGUAGE_DANISH = DANISH;
+  public const int LANGUAGE_NORWEGIAN = NORWEGIAN;
+  public const int LANGUAGE_ITALIAN = ITALIAN;
+  public const int LANGUAGE_PORTUGUESE = PORTUGUESE;
+  public const int LANGUAGE_POLISH = POLISH;
+  public const int LANGUAGE_SLOVENIAN = SLOVENIAN;
+  public const int LANGUAGE_AFRIKAANS = AFRIKAANS;
+  public const int LANGUAGE_SWEDISH = SWEDISH;
+  public const int LANGUAGE_CUSTOM_TRANSLATION = CANADIAN;
   public static int theLanguageStringOffset = ENGLISH; // start out in the English Language mode
 
   private static CultureInfo cultureInfoNorwegian = null;
 
   private NORLADOR parentThread;
 
-  public static int[]   nameArray;
-  public static int[]   nameLinkArray;
+  // One entry per output language, in the order ENGLISH to CANADIAN above. nameArray holds the
+  // dialog string ids of the language names, nameLinkArray the page-text ids of the links to each
+  // language's base page, dateString the culture that formats each language's dates.
+  public static int[]   nameArray = { 2445, 2446, 2604, 2601, 2602, 2621, 2624, 2631, 2634, 2638, 2643, 12647, 12665, 12670 };
+  public static int[]   nameLinkArray = { 12442, 12443, 12444, 12613, 12616, 12620, 12627, 12628, 12635, 12639, 12640, 12660, 12666, 12668 };
 
-  public static string[] dateString;
-  public static string[] translatorName;
-  public static string[] translatorEmailAccount;
-  public static string[] translatorEmailServer;
+  public static string[] dateString = { "en-US", "fr-FR", "de-DE", "nl-NL", "es-ES", "da-DK", "nb-NO", "it-IT", "pt-BR", "pl-PL", "sl-SI", "af-ZA", "sv-SE", "fr-CA" };
+  // The French translator is the only one named; the other languages credit nobody.
+  public static string[] translatorName = { "", "Marc Delorme", "", "", "", "", "", "", "", "", "", "", "", "" };
+  public static string[] translatorEmailAccount = { "", "marc.delorme", "", "", "", "", "", "", "", "", "", "", "", "" };
+  public static string[] translatorEmailServer = { "", "translation.example", "", "", "", "", "", "", "", "", "", "", "", "" };
 
   private static int hasKidsCounter = 0;
 

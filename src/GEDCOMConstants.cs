@@ -1,0 +1,161 @@
+namespace NORLADOR
+{
+    /// <summary>
+    /// Numbers shared by the page writers. The language members are the cases of ProducePages;
+    /// each is named after the status text its case used to load, and its value is the output
+    /// language index whose string offset (value * 1000) the case sets. The TXT members are
+    /// string-table ids.
+    /// </summary>
+    public class GEDCOMConstants
+    {
+        public const int ENGLISH = 0;
+        public const int FRENCH = 1;
+        public const int DUTCH = 2;
+        public const int CZECH = 3;
+        public const int GERMAN = 4;
+        public const int NORWEGIAN = 5;
+        public const int INDONESIAN = 6;
+        public const int FINNISH = 7;
+        public const int ESTONIAN = 8;
+        public const int SLOVAK = 9;
+        public const int SLOVENIAN = 10;
+        public const int RUSSIAN = 11;
+        public const int LATVIAN = 12;
+        public const int PORTUGESE = 13;
+
+        // Page kinds, as MakeIndex, MakeSurname and HTMLAlphabet number them.
+        public const int DIRECTORY_MAIN = 1;
+        public const int DIRECTORY_DESC = 2;
+        public const int DIRECTORY_PEDIGREE = 3;
+        public const int DIRECTORY_NOTES = 4;
+
+        public const int TXT_2345_Doing_index = 2345;
+        public const int TXT_2346_Doing_ancestersA = 2346;
+        public const int TXT_2347_Reading_notes = 2347;
+        public const int TXT_2348_Doing_surname_lists = 2348;
+        public const int TXT_2349_Doing_descendanciesA = 2349;
+        public const int TXT_2350_Doing_authorcredit = 2350;
+        public const int TXT_2351_Doing_base_page = 2351;
+        public const int TXT_2371_Sorting_output_files = 2371;
+        public const int TXT_2606_DOING_ENGLISH_PAGES = 2606;
+        public const int TXT_2607_DOING_FRENCH_PAGES = 2607;
+        public const int TXT_2608_DOING_DUTCH_PAGES = 2608;
+        public const int TXT_2617_DOING_GERMAN_PAGES = 2617;
+        public const int TXT_2618_DOING_CZECH_PAGES = 2618;
+        public const int TXT_2619_DOING_NORWEGIAN_PAGES = 2619;
+        public const int TXT_2625_DOING_INDONESIAN_PAGES = 2625;
+        public const int TXT_2629_DOING_FINNISH_PAGES = 2629;
+        public const int TXT_2632_DOING_ESTONIAN_PAGES = 2632;
+        public const int TXT_2636_DOING_SLOVAK_PAGES = 2636;
+        public const int TXT_2641_DOING_SLOVENIAN_PAGES = 2641;
+    }
+
+    /// <summary>
+    /// Sizes and indexes of the settings tables. The language indexes follow
+    /// createLanguageRegistryName.
+    /// </summary>
+    public enum EnumSharedDataType
+    {
+        enumTMUNKNOWN = 0,
+        enumEntriesInTokenArray = 130,
+        enumEntriesInLanguageArray = 14,
+
+        enumIndexLanguageEnglish = 0,
+        enumIndexLanguageFrench = 1,
+        enumIndexLanguageGerman = 2,
+        enumIndexLanguageDutch = 3,
+        enumIndexLanguageSpanish = 4,
+        enumIndexLanguageDanish = 5,
+        enumIndexLanguageNorwegian = 6,
+        enumIndexLanguageItalian = 7,
+        enumIndexLanguagePortuguese = 8,
+        enumIndexLanguagePolish = 9,
+        enumIndexLanguageSlovenian = 10,
+        enumIndexLanguageAfrikaans = 11,
+        enumIndexLanguageSwedish = 12,
+        enumIndexLanguageCanadian = 13,
+
+        enumDescendencyIndex0 = 0,
+        enumDescendencyIndex1 = 1,
+        enumDescendencyIndex2 = 2,
+        enumDescendencyIndex3 = 3,
+        enumDescendencyIndex4 = 4,
+        enumDescendencyIndex5 = 5,
+
+        enumFamiliesIndex0 = 0,
+        enumFamiliesIndex1 = 1,
+        enumFamiliesIndex2 = 2
+    }
+
+    /// <summary>
+    /// The page kind handed to HTMLOpen and HTMLClose; the same numbers as the DIRECTORY
+    /// constants. -1 means a page with no custom texts.
+    /// </summary>
+    public enum OutputType
+    {
+        FAMILY_TYPE = 1,
+        DESCENDENCY_TYPE = 2,
+        PEDIGREE_TYPE = 3,
+        NOTES_TYPE = 4
+    }
+
+    /// <summary>
+    /// Which page series an individual's link points into.
+    /// </summary>
+    public enum DirectoryURLs
+    {
+        INDIVIDUALS_URL = 1,
+        BRANCH = 2
+    }
+
+    /// <summary>
+    /// String-table ids of the page texts and messages.
+    /// </summary>
+    public enum StringFlags
+    {
+        LABEL_AlerDialog_FILE_CANNOT_BE_OPENED_FOR_OUTPUT = 2317,
+        LABEL_AlerDialog_FILE_CANNOT_BE_CLOSED_CORRECTLY = 2370,
+        LABEL_reportText_NON_ENGLISH_LETTERS_WITHHELD = 12402,
+        LABEL_reportText_CYRILLIC_WITHHELD = 12403,
+        LABEL_reportText_Living = 12404,
+        LABEL_reportText_Produced_by = 12405,
+        LABEL_reportText_PARENTS = 12406,
+        LABEL_reportText_FATHER = 12407,
+        LABEL_reportText_MOTHER = 12408,
+        LABEL_INDEX = 12418,
+        LABEL_ANCESTOR = 12419,
+        LABEL_PEDIGREE = 12420,
+        LABEL_NOTES = 12421
+    }
+
+    public enum regStringIndexEnum
+    {
+        _ReturnToFirst = 12414
+    }
+
+    /// <summary>
+    /// Status bar percents.
+    /// </summary>
+    public enum statusBoxControlEnum
+    {
+        _dynamicStatusBar = 50
+    }
+
+    /// <summary>
+    /// Compared with currentOutputLanguage. No output language is Russian, so the value lies
+    /// outside the language indexes 0 to 13.
+    /// </summary>
+    public enum LabelFlags
+    {
+        RUSSION_SELECTED = -1
+    }
+
+    /// <summary>
+    /// Compared with currentOutputLanguage. No output language is an H5 output, so the value lies
+    /// outside the language indexes 0 to 13.
+    /// </summary>
+    public enum htmlOutputEnum
+    {
+        H5 = -2
+    }
+}

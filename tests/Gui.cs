@@ -1,0 +1,163 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NORLADOR.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user does: each test body runs on a UI thread of its
+    /// own, and the modal windows it opens are answered by timers while they pump.
+    /// </summary>
+    static class Gui
+    {
+        static Gui()
+        {
+            // Mono keeps HKEY_CURRENT_USER in files under $HOME/.mono/registry, a path it reads
+            // once: the tests point that store at a folder of their own, so the user's settings
+            // are never touched.
+            string store = Path.Combine(Path.GetTempPath(), "norlador-tests-" + Process.GetCurrentProcess().Id);
+            typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler")
+                .GetField("user_store", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, store);
+        }
+
+        /// <summary>
+        /// Runs the body on a fresh STA thread with default settings, then closes every window
+        /// it left open.
+        /// </summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    ResetSettings();
+                    body();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            // A window that nothing answers would wait for ever.
+            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "a window was left waiting for an answer");
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Forgets every saved setting, as a first start on a new machine.
+        /// </summary>
+        public static void ResetSettings()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\NORLADOR", false);
+            NORLADOR.labelsInFrench = false;
+            ProcessingThreadClass.theLanguageStringOffset = 0;
+        }
+
+        /// <summary>
+        /// Starts the program and accepts the licence, as a user does.
+        /// </summary>
+        public static NORLADOR StartAccepted()
+        {
+            When<UnregisteredDialog>(dialog => Click(dialog, "_buttonAccept"));
+            NORLADOR main = new NORLADOR();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>
+        /// Answers the next window of type T once it is shown.
+        /// </summary>
+        public static void When<T>(Action<T> answer) where T : Form
+        {
+            When(form => form is T, form => answer((T)form));
+        }
+
+        /// <summary>
+        /// Answers the next message box, handing on its text, and closes it with its first button.
+        /// </summary>
+        public static void WhenMessage(Action<string> seen)
+        {
+            When(form => form.GetType().Name == "MessageBoxForm", form =>
+            {
+                seen(MessageText(form));
+                form.DialogResult = DialogResult.OK;
+            });
+        }
+
+        private static void When(Func<Form, bool> match, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// The text a message box shows.
+        /// </summary>
+        public static string MessageText(Form messageBox)
+        {
+            return string.Join("\n", messageBox.GetType()
+                .GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(string))
+                .Select(f => (string)f.GetValue(messageBox)));
+        }
+
+        public static void Click(Form form, string buttonName)
+        {
+            ((Button)Field(form, buttonName)).PerformClick();
+        }
+
+        public static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static Control Control(Form form, string name)
+        {
+            return (Control)Field(form, name);
+        }
+
+        /// <summary>
+        /// Pumps the window's messages until the condition holds.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 120)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
