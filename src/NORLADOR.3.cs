@@ -53,9 +53,9 @@ namespace NORLADOR
 			// not, so the spacing in a title differs from one language to another.
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textAfterPageNumberFamily = "(Family Pages)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textBeforePageNumberPedigree = "Genealogy Data Page ";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textAfterPageNumberPedigree = "(Descendancy Pages)";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textAfterPageNumberPedigree = "(Pedigree Pages)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textBeforePageNumberDescendency = "Genealogy Data Page ";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textAfterPageNumberDescendency = "(Pedigree Pages)";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textAfterPageNumberDescendency = "(Descendancy Pages)";
 		 	customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textBeforePageNumberNotes = "Genealogy Data Page ";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_ENGLISH].textAfterPageNumberNotes = "(Notes Pages)";
 			
@@ -98,9 +98,9 @@ namespace NORLADOR
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textBeforePageNumberFamily="Genealogie-Daten Seite";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textAfterPageNumberFamily="(Seiten Familien)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textBeforePageNumberPedigree="Genealogie-Daten Seite";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textAfterPageNumberPedigree="(Seiten Nachkommen)";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textAfterPageNumberPedigree="(Seiten Stammbaum)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textBeforePageNumberDescendency="Genealogie-Daten Seite";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textAfterPageNumberDescendency="(Seiten Stammbaum)";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textAfterPageNumberDescendency="(Seiten Nachkommen)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textBeforePageNumberNotes="Genealogie-Daten Seite";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_GERMAN].textAfterPageNumberNotes="(Seiten Anmerkungen)";
 
@@ -290,9 +290,9 @@ namespace NORLADOR
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textBeforePageNumberFamily="Släktforskningsdata sidan";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textAfterPageNumberFamily="(Familjesidor)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textBeforePageNumberPedigree="Släktforskningsdata sidan";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textAfterPageNumberPedigree="(Ättlingar)";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textAfterPageNumberPedigree="(Släktträd)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textBeforePageNumberDescendency="Släktforskningsdata sidan";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textAfterPageNumberDescendency="(Släktträd)";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textAfterPageNumberDescendency="(Ättlingar)";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textBeforePageNumberNotes="Släktforskningsdata sidan";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_SWEDISH].textAfterPageNumberNotes="(Anteckningssidor)";
 
@@ -310,9 +310,9 @@ namespace NORLADOR
 			// after-number texts carry no parentheses, unlike most of the blocks above.
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textAfterPageNumberFamily="Pages des Familles";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textBeforePageNumberPedigree="Données Généalogiques Page ";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textAfterPageNumberPedigree="Pages de Descendance";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textAfterPageNumberPedigree="Pages d’Ascendance";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textBeforePageNumberDescendency="Données Généalogiques Page ";
-			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textAfterPageNumberDescendency="Pages d’Ascendance";
+			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textAfterPageNumberDescendency="Pages de Descendance";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textBeforePageNumberNotes="Données Généalogiques Page ";
 			customizePageSettings[ProcessingThreadClass.LANGUAGE_CUSTOM_TRANSLATION].textAfterPageNumberNotes="Pages des Notes";
 

@@ -995,9 +995,7 @@ namespace NORLADOR
                 case 14385: return "Kinder auf den Abstammungs-Seiten";
                 case 14386: return "erationen auf den Stammbaum-Seiten";
                 case 14388: return "Datenbank wurde erzeugt mit einer registrierten Version von {0} Version {1} ";
-                // This pattern uses {2} where the matching English entry uses {1}, so the same
-                // call fills different argument slots depending on the language.
-                case 14389: return "Datenbank wurde erzeugt mit einer unregistrierten Version von {0} Version {2} ";
+                case 14389: return "Datenbank wurde erzeugt mit einer unregistrierten Version von {0} Version {1} ";
                 case 14390: return "Datenbank wurde erzeugt mit einer registrierten Version von";
                 case 14391: return "Datenbank wurde erzeugt mit einer unregistrierten Version von";
                 case 14392: return "Alle Rechte vorbehalten";

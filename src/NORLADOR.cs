@@ -701,6 +701,10 @@ namespace NORLADOR
                     }
                 }
 
+                // The base page names typed in the window are used and saved like the others.
+                basePageNamesForLanguages[0] = _englishTextBox.Text;
+                basePageNamesForLanguages[1] = _frenchTextBox.Text;
+
                 // Settings must be written before the worker starts; if saving fails nothing is
                 // generated.
                 if (!SaveSettingInRegistry())
@@ -759,6 +763,8 @@ namespace NORLADOR
         /// </summary>
         private void On_buttonClose_Click(object sender, EventArgs e)
         {
+            basePageNamesForLanguages[0] = _englishTextBox.Text;
+            basePageNamesForLanguages[1] = _frenchTextBox.Text;
             SaveSettingInRegistry();
             Close();
         }

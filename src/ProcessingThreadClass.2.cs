@@ -410,7 +410,9 @@ namespace NORLADOR
                     // a directory separator, or the files are written beside the folder under a
                     // combined name.
                     filename = parentThread._textBoxOutputFile.Text + key;
-                    resource.Save(filename);
+                    // Saving goes through GDI+, which does not map a backslash in the path to the
+                    // system's separator as the file classes do under Mono.
+                    resource.Save(filename.Replace('\\', Path.DirectorySeparatorChar));
               }
             }
             catch (Exception e)

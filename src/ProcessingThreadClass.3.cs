@@ -919,9 +919,9 @@ namespace NORLADOR
                         }
                     }
 
-                    // Closes whichever page is current after both loops. It runs even when neither
-                    // loop opened a page.
-                    HTMLClose(parentThread.currentOutputLanguage);
+                    // Closes whichever page is current after both loops, if either loop opened one.
+                    if (htmlPage > 0)
+                        HTMLClose(parentThread.currentOutputLanguage);
                 }
 
                 return true;

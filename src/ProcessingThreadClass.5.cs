@@ -32,6 +32,7 @@ namespace NORLADOR
                 lastCell = "<TD >" +
                     "<A HREF=\"" + (usingPagePath ? pagePath : "") + baseDescStr + "." + parentThread.fileExentionString + "\">" +
                     "<img alt=\"\" src=\"" + "q9.gif" + "\"/></A></TD>";
+                SendToOutputFile(lastCell);
             }
             else
             {
@@ -829,7 +830,7 @@ namespace NORLADOR
 
             // Grouping depends on equal surnames being next to each other in
             // individualList_LastName.
-            for (II_index = 0; II_index < individualList_LastName.Count - 1; II_index++)
+            for (II_index = 0; II_index < individualList_LastName.Count; II_index++)
             {
                 // do pedigree pages a little differently
                 individual_s currentIndividual = (individual_s)individualList_LastName.GetByIndex((II_index));
@@ -924,9 +925,6 @@ namespace NORLADOR
                     }
                     else
                     {
-                        if (outputFormat == GEDCOMConstants.DIRECTORY_MAIN)
-                            num_surnames++;
-
                         // The page letter comes from lastAlpha, not alpha, because the link
                         // belongs to the group that just ended.
                         surnameBaseDesc = lastAlpha.ToString().ToUpper();
@@ -947,9 +945,8 @@ namespace NORLADOR
                                 WebUtility.HtmlEncode(lastSurname),
                                 sameSurnameOrFirstname,
                                 ((tempFamilyIndex1 < 1) ? "" : tempFamilyIndex1.ToString()));
-                        if (outputFormat == GEDCOMConstants.DIRECTORY_MAIN)
-                            SendToOutputFile(tempStr1);
-                        else
+                        // The first surname has no group before it.
+                        if (lastSurname != " ")
                             SendToOutputFile(tempStr1);
 
                         // The new letter heading goes out after the previous group's link, so that
@@ -977,14 +974,15 @@ namespace NORLADOR
                 surnameBaseDesc = lastAlpha.ToString().ToUpper();
                 alpha1 = GetAlphaIndex(surnameBaseDesc);
                 surnameBaseDesc = GetAlpha(alpha1).ToString();
-                tempStr1 = string.Format("<a href=\"{0}{1}_{2}.{3}#{4}\">{5}</a>({6}) ",
+                tempStr1 = string.Format("<a href=\"{0}{1}_{2}{7}.{3}#{4}\">{5}</a>({6}) ",
                         (usingPagePath ? pagePath : ""),
                         (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? basePageDescBaseStr : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? basePageDescDescBaseStr : basePageDescBaseStrNotesMain),
-                        surnameBaseDesc,
+                        surnameBaseDesc.ToLower(),
                         parentThread.fileExentionString,
                         WebUtility.HtmlEncode(lastSurname),
                         WebUtility.HtmlEncode(lastSurname),
-                        sameSurnameOrFirstname);
+                        sameSurnameOrFirstname,
+                        ((tempFamilyIndex1 < 1) ? "" : tempFamilyIndex1.ToString()));
                 SendToOutputFile(tempStr1);
             }
             HTMLClose(outputFormat);

@@ -161,9 +161,9 @@ namespace NORLADOR
 
                 SendToOutputFile("<p class=\"Alphabet\">", false);
 
-                // Walks all 1541 entries of characterUsageArray. Entry 26 is the shared bucket for
+                // Walks every entry of characterUsageArray. Entry 26 is the shared bucket for
                 // letters shown as withheld. Unused entries above 26 produce no output.
-                for (int i = 0; i < 1541; i++)
+                for (int i = 0; i < characterUsageArray.Length; i++)
                 {
                     try
                     {

@@ -30,7 +30,7 @@ namespace NORLADOR
             HTMLOpen(outputFile, title, false, true, parentThread.currentOutputLanguage);
 
             counterNotes = 0;
-            for (i = 0; i < individualList_LastName.Count - 1; i++)
+            for (i = 0; i < individualList_LastName.Count; i++)
             {
                 individual_s indi = (individual_s)individualList_LastName.GetByIndex(i);
                 if (indi.HasNotesToShow())
@@ -71,15 +71,16 @@ namespace NORLADOR
                 }
             }
 
-             for (i = 0; i < individualList_LastName.Count; i++)
+             // One pass past the end, with no individual, writes the last group.
+             for (i = 0; i <= individualList_LastName.Count; i++)
              {
-                individual_s indi = (individual_s)individualList_LastName.GetByIndex(i);
-                if (indi.HasNotesToShow() == false) 
+                individual_s indi = (i < individualList_LastName.Count) ? (individual_s)individualList_LastName.GetByIndex(i) : null;
+                if (indi != null && indi.HasNotesToShow() == false) 
                 {
                     continue;
                 }
 
-                 surName = indi.SurName.ToUpper();
+                 surName = (indi == null) ? "" : indi.SurName.ToUpper();
 
                 if (lastName.ToUpper() == surName)
                 {
@@ -146,7 +147,7 @@ namespace NORLADOR
                         SendToOutputFile(s1);
                     }
 
-                    if (indi.HasNotesToShow())
+                    if (indi != null && indi.HasNotesToShow())
                     {
                         counterNotes = 1;
                     }
@@ -155,7 +156,7 @@ namespace NORLADOR
                         counterNotes = 0;
                     }
 
-                    lastName = indi.SurName;
+                    lastName = (indi == null) ? "" : indi.SurName;
                 }
              }
 

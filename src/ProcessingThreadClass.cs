@@ -781,6 +781,12 @@ public partial class ProcessingThreadClass
           break;
         }
       }
+
+    // The last individual of the file has no next INDI to judge it.
+    if ( parentThread.privacySettings.supressLiving | 
+         parentThread.privacySettings.supressLDSDesth |
+         parentThread.privacySettings.supressLDSLiving)
+      GuessLiving(theIndividual);
     }
   catch (System.Exception ex)
     {
@@ -1143,9 +1149,8 @@ public partial class ProcessingThreadClass
   parentThread.UpdateStatusBar(5, LoadDialogLanguageString(2275), false);
   individual_s theIndividual;
 
-  // The bound has to agree with characterUsageArray. Fewer entries make this loop throw, and more
-  // entries would keep counts from an earlier run.
-  for (int cnt = 0;cnt < 1541;cnt++)      // zero out the constants that are used for processing
+  // The bound is the length of characterUsageArray, so no count from an earlier run is kept.
+  for (int cnt = 0;cnt < characterUsageArray.Length;cnt++)      // zero out the constants that are used for processing
     {
     characterUsageArray[cnt].characterUsed = false;
     characterUsageArray[cnt].characterCount = 0;
@@ -1230,8 +1235,6 @@ public partial class ProcessingThreadClass
             // For FirstName "John", SurName "Smith" and index 12, the key is "John,Smith   12".
             // The index keeps the keys unique.
             individualList_FirstName.Add(theIndividual.FirstName + "," + theIndividual.SurName + "   " + theIndividual.Index, theIndividual);
-            if (theIndividual.HasNotesToShow() == true)
-              MarkNotesAlphaAsUsed(theIndividual.FirstName.Substring(0, 1));        // marks all usage based on 0-9A-Z first letter of surname
             }
           }
         }

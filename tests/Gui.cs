@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -93,14 +95,14 @@ namespace NORLADOR.Tests
         }
 
         /// <summary>
-        /// Answers the next message box, handing on its text, and closes it with its first button.
+        /// Answers the next message box with the given button, handing on its text.
         /// </summary>
-        public static void WhenMessage(Action<string> seen)
+        public static void WhenMessage(Action<string> seen, DialogResult answer = DialogResult.OK)
         {
             When(form => form.GetType().Name == "MessageBoxForm", form =>
             {
                 seen(MessageText(form));
-                form.DialogResult = DialogResult.OK;
+                form.DialogResult = answer;
             });
         }
 
@@ -144,6 +146,77 @@ namespace NORLADOR.Tests
         public static Control Control(Form form, string name)
         {
             return (Control)Field(form, name);
+        }
+
+        /// <summary>
+        /// The test GEDCOM file, and a new empty folder for a site.
+        /// </summary>
+        public static string Gedcom
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "family.ged"); }
+        }
+
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "norlador-site-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// Chooses the input file and output folder in the main window.
+        /// </summary>
+        public static void ChooseFiles(NORLADOR main, string input, string output)
+        {
+            Control(main, "_textBoxGEDCOMInputFile").Text = input;
+            Control(main, "_textBoxOutputFile").Text = output;
+        }
+
+        /// <summary>
+        /// Presses Create HTML files and pumps the window until the run has ended. Every message
+        /// box on the way is answered No (or OK), and their texts are returned.
+        /// </summary>
+        public static List<string> CreateHTMLFiles(NORLADOR main)
+        {
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+            answerer.Interval = 50;
+            answerer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    messages.Add(MessageText(box));
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            answerer.Start();
+            Click(main, "_buttonCreateHTMLFiles");
+            WaitFor(() =>
+            {
+                Thread worker = (Thread)Field(main, "processingThread");
+                return worker == null || !worker.IsAlive;
+            });
+            Application.DoEvents();
+            answerer.Dispose();
+            return messages;
+        }
+
+        /// <summary>
+        /// Every page and image that a page or the style sheet of the site names is in the folder.
+        /// </summary>
+        public static void AssertLinksResolve(string folder)
+        {
+            foreach (string file in Directory.GetFiles(folder).Where(f => f.EndsWith("htm") || f.EndsWith("html") || f.EndsWith(".css")))
+                foreach (Match link in Regex.Matches(File.ReadAllText(file), "(?:href|src)=\"([^\"#:]+)[\"#]|url\\('?([^)':]+)'?\\)", RegexOptions.IgnoreCase))
+                {
+                    string target = link.Groups[1].Success ? link.Groups[1].Value : link.Groups[2].Value;
+                    Assert.True(File.Exists(Path.Combine(folder, target)), Path.GetFileName(file) + " links to a missing " + target);
+                }
+        }
+
+        public static string Page(string folder, string name)
+        {
+            return File.ReadAllText(Path.Combine(folder, name));
         }
 
         /// <summary>
