@@ -109,7 +109,11 @@ namespace NORLADOR
 		{
 			// Opens the path with whatever program the shell associates with its extension. It
 			// relies on EnableViewHTMLFilesButton having set viewFilesPath to a file that existed.
-			Process.Start(viewFilesPath);
+			// Mono cannot hand a document to the desktop itself, so there xdg-open is asked to.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", "\"" + viewFilesPath.Replace('\\', Path.DirectorySeparatorChar) + "\"");
+			else
+				Process.Start(viewFilesPath);
 		}
 
 

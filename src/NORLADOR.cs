@@ -841,6 +841,7 @@ namespace NORLADOR
             _buttonAbout.Text = LoadDialogLanguageString(2143);
 
             _buttonViewFiles.Text = LoadDialogLanguageString(2128);
+            _labelNameForBasePage.Text = LoadDialogLanguageString(2114);
 
             _englishButton.Text = LoadDialogLanguageString(2605);
             _englishCheckBox.Text = LoadDialogLanguageString(2445);

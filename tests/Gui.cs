@@ -123,6 +123,30 @@ namespace NORLADOR.Tests
         }
 
         /// <summary>
+        /// Answers the next file dialog by typing the path as its file name and pressing Open.
+        /// </summary>
+        public static void WhenFileDialog(string path)
+        {
+            When(form => form.GetType().Name == "DialogForm" && form.Controls.OfType<Button>().Any(b => b.Text == "Open"), form =>
+            {
+                form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                form.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Answers the next colour dialog by choosing the colour and pressing OK.
+        /// </summary>
+        public static void WhenColorDialog(System.Drawing.Color color)
+        {
+            When(form => form.GetType().Name == "DialogForm" && Field(form, "owner") is ColorDialog, form =>
+            {
+                ((ColorDialog)Field(form, "owner")).Color = color;
+                form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            });
+        }
+
+        /// <summary>
         /// The text a message box shows.
         /// </summary>
         public static string MessageText(Form messageBox)
@@ -140,7 +164,13 @@ namespace NORLADOR.Tests
 
         public static object Field(object owner, string name)
         {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return field.GetValue(owner);
+            }
+            return null;
         }
 
         public static Control Control(Form form, string name)
