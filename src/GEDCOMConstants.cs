@@ -1,10 +1,9 @@
 namespace NORLADOR
 {
     /// <summary>
-    /// Numbers shared by the page writers. The language members are the cases of ProducePages;
-    /// each is named after the status text its case used to load, and its value is the output
-    /// language index whose string offset (value * 1000) the case sets. The TXT members are
-    /// string-table ids.
+    /// Numbers shared by the page writers. The language members are the cases of ProducePages:
+    /// whatever its name, each value is the output language index whose string offset
+    /// (value * 1000) its case sets. The TXT members are string-table ids.
     /// </summary>
     public class GEDCOMConstants
     {
