@@ -20,15 +20,18 @@ namespace NORLADOR.Tests
     /// </summary>
     static class Gui
     {
+        // Everything the tests write lies below this folder, which goes when they end.
+        private static readonly string root = Path.Combine(Path.GetTempPath(), "norlador-tests-" + Process.GetCurrentProcess().Id);
+
         static Gui()
         {
             // Mono keeps HKEY_CURRENT_USER in files under $HOME/.mono/registry, a path it reads
             // once: the tests point that store at a folder of their own, so the user's settings
             // are never touched.
-            string store = Path.Combine(Path.GetTempPath(), "norlador-tests-" + Process.GetCurrentProcess().Id);
             typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler")
                 .GetField("user_store", BindingFlags.Static | BindingFlags.NonPublic)
-                .SetValue(null, store);
+                .SetValue(null, Path.Combine(root, "registry"));
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(root, true);
         }
 
         /// <summary>
@@ -188,7 +191,7 @@ namespace NORLADOR.Tests
 
         public static string NewFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "norlador-site-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(root, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             return folder;
         }
