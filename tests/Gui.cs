@@ -20,8 +20,9 @@ namespace NORLADOR.Tests
     /// </summary>
     static class Gui
     {
-        // Everything the tests write lies below this folder, which goes when they end.
+        // Everything the tests write lies below this folder; a test's own folders go when it ends.
         private static readonly string root = Path.Combine(Path.GetTempPath(), "norlador-tests-" + Process.GetCurrentProcess().Id);
+        private static readonly List<string> folders = new List<string>();
 
         static Gui()
         {
@@ -31,7 +32,6 @@ namespace NORLADOR.Tests
             typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler")
                 .GetField("user_store", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, Path.Combine(root, "registry"));
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(root, true);
         }
 
         /// <summary>
@@ -56,6 +56,9 @@ namespace NORLADOR.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         form.Dispose();
+                    foreach (string folder in folders)
+                        Directory.Delete(folder, true);
+                    folders.Clear();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -193,6 +196,7 @@ namespace NORLADOR.Tests
         {
             string folder = Path.Combine(root, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            folders.Add(folder);
             return folder;
         }
 
