@@ -395,12 +395,10 @@ namespace NORLADOR
         private Label _labelWebsiteData;
         private Button _buttonClose;
 
-        private NORLADOR parentDialog = null;
         private System.ComponentModel.IContainer components = null;
 
         public AboutDialog(NORLADOR theParent)
         {
-            parentDialog = theParent;
             InitializeComponent();
 
             this.Text = NORLADOR.LoadDialogLanguageString(2143);
@@ -526,12 +524,10 @@ namespace NORLADOR
         private Button _buttonOK;
         private Button _buttonCancel;
 
-        private NORLADOR parentDialog = null;
         private System.ComponentModel.IContainer components = null;
 
         public ManualRegistration(NORLADOR theParent)
         {
-            parentDialog = theParent;
             InitializeComponent();
 
             this.Text = NORLADOR.LoadDialogLanguageString(2250);

@@ -101,14 +101,14 @@ namespace NORLADOR.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the given button, handing on its text.
+        /// Answers the next message box with OK, handing on its text.
         /// </summary>
-        public static void WhenMessage(Action<string> seen, DialogResult answer = DialogResult.OK)
+        public static void WhenMessage(Action<string> seen)
         {
             When(form => form.GetType().Name == "MessageBoxForm", form =>
             {
                 seen(MessageText(form));
-                form.DialogResult = answer;
+                form.DialogResult = DialogResult.OK;
             });
         }
 
