@@ -23,6 +23,9 @@ namespace NORLADOR
             if (currentIndvidual.PedigreePageBookmark != null)
             {
                 string htmlString = " <a href=\"{0}{1}_{2}.{3}#{4}\"><img alt=\"\" src=\"{5}\" class=\"PImage\"/></a>";
+                // Unregistered copies write no overflow charts; the link leads to the "j" page instead.
+                if (currentIndvidual.PedigreePageBookmark.isOverflow && !parentThread.IsRegistered())
+                    htmlString = " <a href=\"{0}" + parentThread.languagePreface[parentThread.currentOutputLanguage] + "j.{3}\"><img alt=\"\" src=\"{5}\" class=\"PImage\"/></a>";
                 outputAddress = String.Format(htmlString,
                                               ((usingPagePath) ? pagePath : ""),
                                               (currentIndvidual.PedigreePageBookmark.isOverflow) ? hardCodedPath : pedigreeFileAddress,

@@ -40,6 +40,9 @@ namespace NORLADOR
                                  currentIndividual.PedigreePageBookmark.pageNumber,
                                  parentThread.fileExentionString,
                                  currentIndividual.PedigreePageBookmark.cellNumber);
+                    // Unregistered copies write no overflow charts; the link leads to the "j" page instead.
+                    if (currentIndividual.PedigreePageBookmark.isOverflow && !parentThread.IsRegistered())
+                        listString = string.Format("{0}j.{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], parentThread.fileExentionString);
                 }
                 else
                     listString = IndiPage(currentIndividual);

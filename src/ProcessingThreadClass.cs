@@ -436,10 +436,11 @@ public partial class ProcessingThreadClass
                   GetTokenDescription(typeOfToken, ref tokenDescriptionLong, ref tokenDescriptionShort, false);
 
                   // A tag line with no value leaves the tag as theLine and becomes just the long
-                  // description. A line with a value becomes "long description: value".
+                  // description. A line with a value becomes "long description: value". A source
+                  // cited by pointer keeps the pointer, so the notes page shows that source record.
                   if (theLine.ToUpper() == tokenDescriptionShort.ToUpper())
                     theLine = tokenDescriptionLong;
-                  else
+                  else if (typeOfToken != TOKEN_SOURCE || !theLine.StartsWith("@"))
                     theLine = tokenDescriptionLong + ": " + theLine;
 
                   parentThread.totalLevel1Notes++;

@@ -52,6 +52,7 @@ namespace NORLADOR.Tests
                 Assert.Contains(">Smith</a>(1)", notes);
                 Assert.Contains("John kept the forge on Hanover Street.", Gui.Page(site, "en_0.htm"));
                 Assert.Contains("Clara kept the family bible.", Gui.Page(site, "en_0.htm"));
+                Assert.Contains("Title: Parish register of Boston", Gui.Page(site, "en_0.htm"));
 
                 Assert.True(Gui.Control(main, "_buttonViewFiles").Enabled);
                 Assert.True(Gui.Control(main, "_buttonCreateHTMLFiles").Enabled);
@@ -130,6 +131,8 @@ namespace NORLADOR.Tests
                 Assert.True(File.Exists(Path.Combine(site, "index.htm")));
                 // Unregistered, the oldest column of a chart links to the page about the limit.
                 Assert.Contains(Directory.GetFiles(site, "ep_*.htm"), page => File.ReadAllText(page).Contains("<A HREF=\"ej.htm\">"));
+                // Links that would lead to the overflow charts, which only registered copies write, lead there too.
+                Gui.AssertLinksResolve(site);
             });
         }
 
