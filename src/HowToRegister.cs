@@ -58,15 +58,14 @@ namespace NORLADOR
         private void _linkLabelPayPal_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string url = @"https://www.paypal.com/xclick/business=register@genealogy-site.example&item_name=NORLADOR&amount=20.95&return=http://www.genealogy-site.example";
-            // On .NET Framework, Process.Start with a URL hands it to the shell, so the default
-            // browser or mail program opens it.
-            System.Diagnostics.Process.Start(url);
+            // OpenWithDesktop hands the URL to the default browser or mail program.
+            NORLADOR.OpenWithDesktop(url);
         }
 
         private void _linkLabelCredit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string url = @"http://order.kagi.com/?YOUR_STORE_ID";
-            System.Diagnostics.Process.Start(url);
+            NORLADOR.OpenWithDesktop(url);
 
         }
 
@@ -77,13 +76,13 @@ namespace NORLADOR
                                 "genealogy-site.example",
                                 @"?subject=Using Unregistered copy of NORLADOR© Version",
                                 "4.39");
-            System.Diagnostics.Process.Start(url);
+            NORLADOR.OpenWithDesktop(url);
 
         }
 
         private void _labelWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.genealogy-site.example");
+            NORLADOR.OpenWithDesktop("http://www.genealogy-site.example");
 
         }
     }

@@ -109,11 +109,19 @@ namespace NORLADOR
 		{
 			// Opens the path with whatever program the shell associates with its extension. It
 			// relies on EnableViewHTMLFilesButton having set viewFilesPath to a file that existed.
-			// Mono cannot hand a document to the desktop itself, so there xdg-open is asked to.
+			OpenWithDesktop(viewFilesPath.Replace('\\', Path.DirectorySeparatorChar));
+		}
+
+		/// <summary>
+		/// Hands a file, web address or mailto: link to the program the desktop opens it with.
+		/// Mono cannot hand it to the desktop itself, so there xdg-open is asked to.
+		/// </summary>
+		public static void OpenWithDesktop(string target)
+		{
 			if (Environment.OSVersion.Platform == PlatformID.Unix)
-				Process.Start("xdg-open", "\"" + viewFilesPath.Replace('\\', Path.DirectorySeparatorChar) + "\"");
+				Process.Start("xdg-open", "\"" + target + "\"");
 			else
-				Process.Start(viewFilesPath);
+				Process.Start(target);
 		}
 
 

@@ -57,7 +57,7 @@ namespace NORLADOR
         private void _buttonWebsite_Click(object sender, EventArgs e)
         {
 
-            System.Diagnostics.Process.Start(@"http://www.family-webpages.example");
+            NORLADOR.OpenWithDesktop(@"http://www.family-webpages.example");
         }
 
         private void _radioButtonEnglish_CheckedChanged(object sender, EventArgs e)
@@ -104,14 +104,14 @@ namespace NORLADOR
 
             string emailCommand = string.Format(theCommand, "supporthelp",
                 "family-webpages.example", "?subject=Using Unregistered copy of NORLADOR© Version", "4.39");
-            System.Diagnostics.Process.Start(emailCommand);
+            NORLADOR.OpenWithDesktop(emailCommand);
 
 
         }
 
         private void _labelWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.family-webpages.example");
+            NORLADOR.OpenWithDesktop("http://www.family-webpages.example");
         }
 
         private void ShowLicenceAgreement()

@@ -332,16 +332,25 @@ namespace NORLADOR.Tests
             });
         }
 
+        /// <summary>
+        /// Points $BROWSER at a script that writes what it is handed to the file returned.
+        /// </summary>
+        static string Browser()
+        {
+            string opened = Path.Combine(Gui.NewFolder(), "opened");
+            string browser = Path.Combine(Gui.NewFolder(), "browser");
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            return opened;
+        }
+
         [Fact]
         public void ViewHTMLFilesOpensTheBasePageInTheBrowser()
         {
             Gui.Run(() =>
             {
-                string opened = Path.Combine(Gui.NewFolder(), "opened");
-                string browser = Path.Combine(Gui.NewFolder(), "browser");
-                File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
-                Environment.SetEnvironmentVariable("BROWSER", browser);
+                string opened = Browser();
                 NORLADOR main = Gui.StartAccepted();
                 string site = Gui.NewFolder();
                 Gui.ChooseFiles(main, Gui.Gedcom, site);
@@ -352,6 +361,26 @@ namespace NORLADOR.Tests
 
                 Gui.WaitFor(() => File.Exists(opened), 30);
                 Assert.Equal(Path.Combine(site, "index.htm"), File.ReadAllText(opened).Trim());
+            });
+        }
+
+        [Fact]
+        public void TheLicenceWindowSendsTheUserToTheWebsiteAndStaysOpen()
+        {
+            Gui.Run(() =>
+            {
+                string opened = Browser();
+                Gui.When<UnregisteredDialog>(dialog =>
+                {
+                    Gui.Click(dialog, "_buttonWebsite");
+                    Gui.WaitFor(() => File.Exists(opened), 30);
+                    Gui.Click(dialog, "_buttonAccept");
+                });
+                NORLADOR main = new NORLADOR();
+                main.Show();
+
+                Assert.True(main.Visible);
+                Assert.Equal("http://www.family-webpages.example", File.ReadAllText(opened).Trim());
             });
         }
 
