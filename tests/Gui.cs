@@ -32,6 +32,12 @@ namespace NORLADOR.Tests
             typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler")
                 .GetField("user_store", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, Path.Combine(root, "registry"));
+            // Mono's file dialogs start in the last folder named in $HOME/.mono/mwf_config, and
+            // refuse a typed path when that folder is gone: the tests keep that file here too.
+            FieldInfo config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")
+                .GetField("Instance", BindingFlags.Static | BindingFlags.NonPublic);
+            GC.SuppressFinalize(config.GetValue(null));
+            config.SetValue(null, Activator.CreateInstance(config.FieldType, Path.Combine(root, "mwf_config")));
         }
 
         /// <summary>
@@ -135,6 +141,10 @@ namespace NORLADOR.Tests
         {
             When(form => form.GetType().Name == "DialogForm" && form.Controls.OfType<Button>().Any(b => b.Text == "Open"), form =>
             {
+                // Open adds the file to $HOME/.recently-used, which the tests also keep here.
+                object files = Field(Field(Field(Field(form, "owner"), "mwfFileView"), "vfs"), "fileSystem");
+                files.GetType().GetField("recently_used_path", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(files, Path.Combine(root, ".recently-used"));
                 form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
                 form.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
