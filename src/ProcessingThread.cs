@@ -5,7 +5,7 @@ namespace NORLADOR
         /// <summary>
         /// GEDCOM tags, numbered from 1 in the order of the cases of
         /// ProcessingThreadClass.GetTokenDescription, so each tag's description id is 12449 plus
-        /// its number. Apart from ABBR and ADR1, the numbers are the kinds TypeOfToken returns.
+        /// its number. Apart from ADR1, the numbers are the kinds TypeOfToken returns.
         /// </summary>
         public enum type
         {

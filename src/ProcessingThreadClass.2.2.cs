@@ -241,11 +241,14 @@ namespace NORLADOR
             {
                 string s1 = String.Format(LoadDialogLanguageString((int)StringFlags.LABEL_AlerDialog_FILE_CANNOT_BE_CLOSED_CORRECTLY), "NORLADOR");
                 System.Windows.Forms.MessageBox.Show(s1 + "\n\r" + e.Message);
+                if (streamWriterOutput != null)
+                    try { streamWriterOutput.Close(); } catch (Exception) { }
+                streamWriterOutput = null;
                 return false;
             }
 
-            // Only a successful close clears streamWriterOutput. While it stays non-null, HTMLOpen
-            // reuses that writer.
+            // A failed close clears streamWriterOutput too, so the next HTMLOpen always opens its
+            // own file.
             streamWriterOutput = null;
             return true;
         }

@@ -12,12 +12,12 @@ namespace NORLADOR
     public partial class ProcessingThreadClass
     {
        /// <summary>
-       /// Record-tag kinds returned by TypeOfToken. They start at 2, so 0 always means an
+       /// Record-tag kinds returned by TypeOfToken. They start at 1, so 0 always means an
        /// unrecognised tag. Each kind needs its own value, because a result is identified only by
        /// comparing it with these constants.
        /// </summary>
        private const int ADDRESS = 2;
-       private const int ABBREVIATION = 3;
+       private const int ABBREVIATION = 1;
        private const int ADDRESS2 = 4;
        private const int ADOPTION = 5;
        private const int AFN = 6;
@@ -482,7 +482,7 @@ namespace NORLADOR
                    st = st.Substring(0, spaceIndex); // Trim off any data after the first space
               }
 
-              if (st == "ABBR" | st == "ABBREVIATION") return REPOSITORY;
+              if (st == "ABBR" | st == "ABBREVIATION") return ABBREVIATION;
               if (st == "ADDR" | st == "ADDRESS") return ADDRESS;
               if (st == "ABBR" | st == "ABBREVIATION") return ABBREVIATION;
               if (st == "ADR2" | st == "ADDRESS2") return ADDRESS2;

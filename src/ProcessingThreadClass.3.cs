@@ -767,13 +767,12 @@ namespace NORLADOR
                             // the page that filled up.
                             if (notesNumberSentence > 0)
                             {
-                                // The number is taken from the per-page count just before it
-                                // resets. For example, with groupsPerPageNotes at 20 and the count
-                                // at 20, it shows 1.
+                                // The number is htmlPage, the count of pages opened so far,
+                                // which is the number of the page that filled up.
                                 currentThreadStatus = string.Format(
                                     "{0} : {1}",
                                     LoadDialogLanguageString(2347),
-                                    notesNumberSentence / parentThread.settings.groupsPerPageNotes);
+                                    htmlPage);
                                 parentThread.UpdateStatusBar(30, currentThreadStatus, true);
 
                                 // close the old file and start a new one
@@ -869,7 +868,7 @@ namespace NORLADOR
                                 currentThreadStatus = string.Format(
                                     "{0} : {1}",
                                     LoadDialogLanguageString(2347),
-                                    notesNumberSentence / parentThread.settings.groupsPerPageNotes);
+                                    htmlPage);
 
                                 parentThread.UpdateStatusBar(30, currentThreadStatus, true);
 

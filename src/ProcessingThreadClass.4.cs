@@ -179,7 +179,7 @@ namespace NORLADOR
 				}
 			}
 
-			if ( parentThread.settings.useCustomCSSFile )
+			if ( parentThread.settings.useCustomCSSFile && parentThread.settings.useCustomCSSFileName.Length > 0 )
 			{
 				if ( parentThread.settings.useCustomCSSFileName.Length > 0 )
 				{
@@ -268,6 +268,7 @@ namespace NORLADOR
 					catch ( Exception e )
 					{
 						ProcessException ( "ProducePages()", e ) ;
+						parentThread.EnableGUIAfterProcessing () ;
 						return ;
 					}
 					if ( CancelButtonPressed () ) 
@@ -433,7 +434,7 @@ namespace NORLADOR
 							if ( MakePedigreeForIndividual ( theIndividual, false, pageNumber, ref pageCellNumber ) )
 							{
 								HTMLLinkToBase () ;
-								if (  !( pageNumber % parentThread.settings.groupsPerPagePedigree == parentThread.settings.groupsPerPagePedigree - 1 ) )
+								if (  !( pedigreeIndex % parentThread.settings.groupsPerPagePedigree == parentThread.settings.groupsPerPagePedigree - 1 ) )
 								{
 									HTMLBreak () ;
 								}

@@ -875,10 +875,8 @@ namespace NORLADOR
                         num_surnames++;
 
                     alpha = ' ';
-                    // Leading apostrophes and hyphens are skipped to find the heading letter. The
-                    // last character is never examined, so a one-character surname leaves alpha as
-                    // a space.
-                    for (int jj = 0; jj < surname.Length - 1; jj++)
+                    // Leading apostrophes and hyphens are skipped to find the heading letter.
+                    for (int jj = 0; jj < surname.Length; jj++)
                     {
                         alpha = System.Convert.ToChar(surname.Substring(jj, 1));
                         if (alpha != '\'' && alpha != '-')

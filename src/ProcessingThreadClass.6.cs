@@ -24,14 +24,13 @@ namespace NORLADOR
             try
             {
                 individual_s firstIndividual = (!firstNameIndex) ? ((individual_s)individualList_LastName.GetByIndex(0)) : ((individual_s)individualList_FirstName.GetByIndex(0));
-                // This stays a space when the name is shorter than two characters, because the
-                // loop body then never runs.
+                // This stays a space when the name is empty, because the loop body then never
+                // runs.
                 char firstChar = ' ';
                 // This looks for the first character that is not an apostrophe or hyphen, so names
-                // such as "'t Hooft" file under the following letter. The loop stops one character
-                // short of the end. If every examined character is an apostrophe or hyphen,
-                // firstChar keeps the last one examined.
-                for (int position = 0; position < (firstNameIndex ? firstIndividual.FirstName.Length - 1 : firstIndividual.SurName.Length - 1); position++)
+                // such as "'t Hooft" file under the following letter. If every character is an
+                // apostrophe or hyphen, firstChar keeps the last one.
+                for (int position = 0; position < (firstNameIndex ? firstIndividual.FirstName.Length : firstIndividual.SurName.Length); position++)
                 {
                     firstChar = !firstNameIndex ? Convert.ToChar(firstIndividual.SurName.Substring(position, 1)) : Convert.ToChar(firstIndividual.FirstName.Substring(position, 1));
                     if (firstChar != '\'' && firstChar != '-')
@@ -115,7 +114,7 @@ namespace NORLADOR
                     // count toward page sizes or name grouping.
                     if (((directory != 3) || (individual.PedigreePageBookmark != null)) && ((directory != 2) || (individual.DescendancyBookmarks.Count >= 1)))
                     {
-                        for (int position = 0; position < (firstNameIndex ? individual.FirstName.Length - 1 : individual.SurName.Length - 1); position++)
+                        for (int position = 0; position < (firstNameIndex ? individual.FirstName.Length : individual.SurName.Length); position++)
                         {
                             firstChar = firstNameIndex ? Convert.ToChar(individual.FirstName.Substring(position, 1)) : Convert.ToChar(individual.SurName.Substring(position, 1));
                             if (firstChar != '\'' && firstChar != '-')

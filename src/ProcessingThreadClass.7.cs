@@ -325,7 +325,7 @@ namespace NORLADOR
                 // save this page number for creating individual file
                 if (!firstNameIndex)
                 {
-                    for (int i = firstIndex; i < (firstIndex + numberOfEntries + 1); i++)
+                    for (int i = firstIndex; i < (firstIndex + numberOfEntries); i++)
                     {
                         // A failed lookup is logged and the loop moves on to the next index.
                         try

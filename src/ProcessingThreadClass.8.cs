@@ -139,7 +139,7 @@ namespace NORLADOR
                 {
                     // A birth record takes precedence over baptism. Baptism is only used when
                     // useBaptism is set, and H5 output labels it "bp." in place of the born word.
-                    if (currentIndividual.Birth.Flag)
+                    if (currentIndividual.Birth.Flag && currentIndividual.Birth.Date.Length > 0)
                     {
                         if (currentIndividual.Birth.Date.Length > 0)
                             temp = string.Format("({0} {1}",
@@ -360,7 +360,7 @@ namespace NORLADOR
 
                         else
                         {
-                            if (theIndividual.Birth.Flag)
+                            if (theIndividual.Birth.Flag && theIndividual.Birth.Date.Length > 0)
                             { // this is a birth
                                 if (theIndividual.Birth.Date.Length > 0)
                                 {
@@ -843,14 +843,14 @@ namespace NORLADOR
                             {
                                 string familyID = (string)individual.SpouseOfFamily.GetByIndex(fctr);
                                 family_s currentFamily = GetFamily(familyID);
-                                if (currentFamily.Husband != null)
+                                if (currentFamily != null && currentFamily.Husband != null)
                                 {
                                     int familyIndex = individualList_GEDCOM.IndexOfKey(currentFamily.Husband);
                                     int indexKey = (int)individualList_GEDCOM.GetByIndex(familyIndex);
                                     individual_s familySpouse = GetIndividual(indexKey);
                                     familySpouse.SpouceUsed = true;
                                 }
-                                if (currentFamily.Wife != null)
+                                if (currentFamily != null && currentFamily.Wife != null)
                                 {
                                     int familyIndex = individualList_GEDCOM.IndexOfKey(currentFamily.Wife);
                                     int indexKey = (int)individualList_GEDCOM.GetByIndex(familyIndex);

@@ -39,7 +39,7 @@ namespace NORLADOR
                     {
                         firstCharacter = blank;
                         offSet = 0;
-                        lengthOfText = indi.SurName.Length - 1;
+                        lengthOfText = indi.SurName.Length;
                         for (offSet = 0; offSet < lengthOfText; offSet++)
                         {
                             firstCharacter = Convert.ToChar(indi.SurName.Substring(offSet, 1));
@@ -90,7 +90,7 @@ namespace NORLADOR
                  {
                     firstCharacter = blank;
                     offSet = 0;
-                    lengthOfText = lastName.Length - 1;
+                    lengthOfText = lastName.Length;
                     
                     for (offSet = 0; offSet < lengthOfText; offSet++)
                     {
@@ -183,7 +183,7 @@ namespace NORLADOR
                 {
                     int alphaIndex = 0;
                     int offSet = 0;
-                    int lengthOfText = indi.SurName.Length - 1;
+                    int lengthOfText = indi.SurName.Length;
                     char blank = ' ';
                     char tic = '\'';
                     char hyphen = '-';
@@ -238,7 +238,7 @@ namespace NORLADOR
                 {
                     int alphaIndex = 0;
                     int offSet = 0;
-                    int lengthOfText = indi.SurName.Length - 1;
+                    int lengthOfText = indi.SurName.Length;
                     char blank = ' ';
                     char tic = '\'';
                     char hyphen = '-';
@@ -858,9 +858,10 @@ namespace NORLADOR
 
                         try
                         {
-                            if (theIndividual.SpouseOfFamily.Count > 0)
+                            if (theIndividual.SpouseOfFamily.Count > 0 || theIndividual.ChildrenOfFamily.Count > 0)
                             {
-                                string familyID = theIndividual.SpouseOfFamily[0].ToString();
+                                // Without a family of their own, a person is placed with the parents.
+                                string familyID = (theIndividual.SpouseOfFamily.Count > 0 ? theIndividual.SpouseOfFamily[0] : theIndividual.ChildrenOfFamily[0]).ToString();
                                 family_s theFamily = GetFamily(familyID);
                                 if (theFamily != null)
                                 {

@@ -224,11 +224,6 @@ public partial class ProcessingThreadClass
               if (indexInSortedList >= 0)
                 {
                 theNote = (note_s)noteList.GetByIndex(indexInSortedList);
-
-                if (theLine.IndexOf("NOTE") == 0)
-                  theLine = theLine.Substring(4);
-
-                theNote.BodyOfText += theLine;
                 }
               else
                 {
@@ -408,9 +403,9 @@ public partial class ProcessingThreadClass
 
               case TOKEN_CONT:
                 if ((localLevelOfInterest == TOKEN_NOTE) || (localLevelOfInterest == TOKEN_SOURCE))
-                  if (masterNoteLine.Length > 0)
                     {
-                    AddToMasterNoteLine("<br/>");
+                    if (masterNoteLine.Length > 0)
+                      AddToMasterNoteLine("<br/>");
                     if ((theLine.ToUpper() != "CONT") || (theLine.Length > 5))  // the line has text
                       {
                       if (theLine.IndexOf("CONT") == 0)
@@ -478,11 +473,12 @@ public partial class ProcessingThreadClass
                 switch(localLevelOfInterestHolder)
                   {
                   case TOKEN_EVENT:
-                    int indexInSortedList = theIndividual.NotesList.Count - 1;
+                    System.Collections.SortedList eventNotes = (localLevelOfInterest == TOKEN_FAM) ? theFamily.NotesList : theIndividual.NotesList;
+                    int indexInSortedList = eventNotes.Count - 1;
                     if (indexInSortedList < 0)
                       break;
 
-                    string textFromSortedList = (string)theIndividual.NotesList.GetByIndex(indexInSortedList);
+                    string textFromSortedList = (string)eventNotes.GetByIndex(indexInSortedList);
                     if (typeOfToken == TOKEN_CONT)
                       textFromSortedList = textFromSortedList + "<br/>" + theLine;
                     else
@@ -501,8 +497,8 @@ public partial class ProcessingThreadClass
                     // last entry and re-adding it under the new Count puts it back in the same
                     // place. With keys 0, 1 and 2, the entry at index 2 is removed, Count becomes
                     // 2, and the text is added again under key 2.
-                    theIndividual.NotesList.RemoveAt(indexInSortedList);
-                    theIndividual.NotesList.Add(theIndividual.NotesList.Count, textFromSortedList);
+                    eventNotes.RemoveAt(indexInSortedList);
+                    eventNotes.Add(eventNotes.Count, textFromSortedList);
                     break;
                   }
                 }
@@ -592,7 +588,7 @@ public partial class ProcessingThreadClass
 
                   if (IsIncludedNote(localLevelOfInterestHolder) == true)
                     {
-                    if (localLevelOfInterest == TOKEN_SOURCE)
+                    if (localLevelOfInterest == TOKEN_SOURCE && theSource != null)
                       {
                       int indexInSortedList = theSource.ListOfNotes.Count - 1;
                       if (indexInSortedList < 0)
@@ -791,6 +787,8 @@ public partial class ProcessingThreadClass
     }
   catch (System.Exception ex)
     {
+    if (streamReaderInput != null)
+      streamReaderInput.Close();
     ProcessException("LoadGEDCOMFile()", ex);
     return false;
     }
@@ -1110,12 +1108,8 @@ public partial class ProcessingThreadClass
 
     if (fatherKey != null)
       {
-      // A parent ID missing from individualList_GEDCOM gives index -1, and GetByIndex throws. The
-      // exception unwinds the whole recursion to the catch in MarkAncestors, which then shows the
-      // warning.
-      int indexInSortedList = individualList_GEDCOM.IndexOfKey(fatherKey);
-      int theIndividualIndex = (int)individualList_GEDCOM.GetByIndex(indexInSortedList);
-      individual_s theIndividualToLookUp = GetIndividual(theIndividualIndex);
+      // A parent ID missing from individualList_GEDCOM gives null, and that parent is skipped.
+      individual_s theIndividualToLookUp = GetIndividual(fatherKey);
 
       if ((theIndividualToLookUp != null) && (theIndividualToLookUp.IsAncestor == false))
         {
@@ -1127,9 +1121,7 @@ public partial class ProcessingThreadClass
 
     if (motherKey != null)
       {
-      int indexInSortedList = individualList_GEDCOM.IndexOfKey(motherKey);
-      int theIndividualIndex = (int)individualList_GEDCOM.GetByIndex(indexInSortedList);
-      individual_s theIndividualToLookUp = GetIndividual(theIndividualIndex);
+      individual_s theIndividualToLookUp = GetIndividual(motherKey);
 
       if ((theIndividualToLookUp != null) && (theIndividualToLookUp.IsAncestor == false))
         {

@@ -37,6 +37,8 @@ namespace NORLADOR.Tests
 
                 string family = Gui.Page(site, "ef_0.htm");
                 Assert.Contains("Montr&#233;al, Qu&#233;bec", family);
+                // Anna, who never married, is shown in full in her parents' group.
+                Assert.Contains("<b>Smith, Anna </b>", family);
                 Assert.Contains("This family has 1 more child.<br/>Unregistered versions of NORLADOR will only output 2 children", family);
 
                 Assert.Contains("<title>Genealogy Data Page  1 (Pedigree Pages)</title>", Gui.Page(site, "ep_0.htm"));
@@ -136,6 +138,80 @@ namespace NORLADOR.Tests
             });
         }
 
+        /// <summary>
+        /// Writes the lines as a GEDCOM file, chooses it and a new output folder, and runs Create
+        /// HTML files. Returns the site's folder.
+        /// </summary>
+        private static string CreateFrom(NORLADOR main, List<string> messages, params string[] lines)
+        {
+            string site = Gui.NewFolder();
+            string input = Path.Combine(Gui.NewFolder(), "records.ged");
+            File.WriteAllLines(input, lines);
+            Gui.ChooseFiles(main, input, site);
+            messages.AddRange(Gui.CreateHTMLFiles(main));
+            return site;
+        }
+
+        [Fact]
+        public void EachRecordsTextReachesItsOwnNotes()
+        {
+            Gui.Run(() =>
+            {
+                NORLADOR main = Gui.StartAccepted();
+                // Source records are left out of the notes; their change dates still are read.
+                main.notesArray[113].isIncludeNote = false;
+                List<string> messages = new List<string>();
+
+                string site = CreateFrom(main, messages, "0 HEAD", "1 CHAR UTF-8",
+                    "0 @I1@ INDI", "1 NAME John /Smith/", "1 ABBR Johnny", "1 NOTE @N1@", "1 NOTE @N2@", "1 FAMS @F1@",
+                    "0 @I2@ INDI", "1 NAME Mary /Brown/", "1 NOTE Mary kept bees.", "1 FAMS @F1@",
+                    "0 @F1@ FAM", "1 HUSB @I1@", "1 WIFE @I2@", "1 EVEN Picnic", "2 TYPE Reunion",
+                    "0 @N1@ NOTE", "1 CONT Letters from Ohio", "1 CONT and from Maine",
+                    "0 @N2@ NOTE First part", "0 @N2@ NOTE Second part",
+                    "0 @S1@ SOUR", "1 TITL Parish register", "1 CHAN", "2 DATE 1 JAN 2000",
+                    "0 TRLR");
+
+                Assert.True(messages.Count == 1, string.Join(" | ", messages));
+                string notes = Gui.Page(site, "en_0.htm");
+                Assert.Contains("Abbreviation: Johnny", notes);
+                Assert.Contains("Event - Reunion: Picnic", notes);
+                Assert.DoesNotContain(": Reunion", notes);
+                Assert.Contains("Letters from Ohio<br/>and from Maine", notes);
+                Assert.Contains("First part<br/> Second part<br/>", notes);
+                Assert.DoesNotContain("Second part Second part", notes);
+            });
+        }
+
+        [Fact]
+        public void ABirthWithoutADateAndAMissingFamilyStillMakeTheWholeSite()
+        {
+            Gui.Run(() =>
+            {
+                NORLADOR main = Gui.StartAccepted();
+                main.settings.namesPerIndexPage = 2;
+                List<string> messages = new List<string>();
+
+                string site = CreateFrom(main, messages, "0 HEAD", "1 CHAR UTF-8",
+                    "0 @I1@ INDI", "1 NAME John /Smith/", "1 SEX M", "1 BIRT", "2 DATE ", "1 BAPM", "2 DATE 5 APR 1850",
+                    "1 DEAT", "2 DATE 4 JUN 1921", "1 FAMC @F1@", "1 FAMS @F2@",
+                    "0 @I2@ INDI", "1 NAME Peter /Adams/", "1 SEX M", "1 FAMS @F1@",
+                    "0 @I3@ INDI", "1 NAME Ann /Smith/", "1 SEX F", "1 FAMC @F2@", "1 FAMS @F9@",
+                    "0 @I4@ INDI", "1 NAME Carl /Stone/", "1 SEX M",
+                    "0 @F1@ FAM", "1 HUSB @I2@", "1 CHIL @I1@",
+                    "0 @F2@ FAM", "1 HUSB @I1@", "1 CHIL @I3@",
+                    "0 TRLR");
+
+                Assert.DoesNotContain(messages, m => m.Contains("Internal Error"));
+                Assert.True(File.Exists(Path.Combine(site, "index.htm")));
+                Assert.True(File.Exists(Path.Combine(site, "ei.htm")));
+                // A birth with no date gives way to the baptism.
+                Assert.Contains("Smith, John </a>(b. 5 APR 1850 -  d. 4 JUN 1921)", Gui.Page(site, "eb_s.htm"));
+                Assert.Contains("Smith John </a> [Male]  b.  5 APR 1850", Gui.Page(site, "ed_0.htm"));
+                // Two names to a page: Carl Stone is on the second S page.
+                Assert.Contains("<a href=\"eb_s1.htm#STONE\">STONE</a>(1)", Gui.Page(site, "ec.htm"));
+            });
+        }
+
         [Fact]
         public void ABasePageNameTypedInTheWindowNamesTheBasePage()
         {
@@ -175,6 +251,21 @@ namespace NORLADOR.Tests
                 Assert.True(Gui.Control(main, "_buttonCreateHTMLFiles").Enabled);
                 Assert.True(Gui.Control(main, "_textBoxGEDCOMInputFile").Enabled);
                 Assert.Empty(Directory.GetFiles(site, "*.htm"));
+
+                // A person given twice stops the run, and the file is free to be corrected.
+                string input = Path.Combine(Gui.NewFolder(), "twice.ged");
+                File.WriteAllLines(input, new[] { "0 HEAD", "0 @I1@ INDI", "1 NAME Ann /Smith/", "0 @I1@ INDI", "0 TRLR" });
+                Gui.ChooseFiles(main, input, site);
+                messages = Gui.CreateHTMLFiles(main);
+                Assert.Contains(messages, m => m.StartsWith("Internal Error"));
+                File.WriteAllLines(input, new[] { "0 HEAD", "0 @I1@ INDI", "1 NAME Ann /Smith/", "0 TRLR" });
+
+                // A base page that cannot be written stops the run and leaves the window ready.
+                Gui.Control(main, "_englishTextBox").Text = "nofolder/home";
+                messages = Gui.CreateHTMLFiles(main);
+                Assert.Contains(messages, m => m.StartsWith("Internal Error"));
+                Assert.True(Gui.Control(main, "_buttonCreateHTMLFiles").Enabled);
+                Assert.False(Gui.Control(main, "_buttonCancel").Visible);
             });
         }
     }
