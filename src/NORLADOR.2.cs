@@ -443,10 +443,6 @@ namespace NORLADOR
 
 				try
 				{
-					// Changes the in-memory field as well. The value written for RESOURCE_USER_TOP
-					// earlier in this method is replaced by true here.
-					userInfoStructure.target_top = true;
-
 					rkOurRootKey.SetValue(Resource1.RESOURCE_USER_TOP, userInfoStructure.target_top, RegistryValueKind.DWord );
 
 					// One flag per language, each written under its own resource name rather than

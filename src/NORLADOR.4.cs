@@ -1237,6 +1237,9 @@ namespace NORLADOR
 				settings.dontUseFamilyColors = false;
 			}
 			WriteToLogFile(String.Format("settings.dontUseFamilyColors = {0}" ,settings.dontUseFamilyColors));
+			myKey.Close();
+			myKey2.Close();
+			myKey3.Close();
 		}
 		catch(Exception e)
 		{

@@ -1363,7 +1363,7 @@ namespace NORLADOR
                 case 3280: return "Impossible de copier l'image de fond {0}.  Vers l'emPlacement {1}.  Abandon de {2}.";
                 case 3281: return "Exception: {0} \n Fermetrue de {1}.";
                 case 3282: return "Prétraitement du fichier GEDCOM terminé";
-                case 3283: return "Erreur détectée lors de la lecture du fichier GEDCOM. {0} n'a trouvé que {1} famille(s) et {2} personne(s).   Un minimum de 2 familles et de 3 personnes est exigé. Possibilité d'un format GEDCOM incorrect, d'un fichier vide, ou d'un fichier non-GEDCOM. Echec de {1}.";
+                case 3283: return "Erreur détectée lors de la lecture du fichier GEDCOM. {0} n'a trouvé que {1} famille(s) et {2} personne(s).   Un minimum de 2 familles et de 3 personnes est exigé. Possibilité d'un format GEDCOM incorrect, d'un fichier vide, ou d'un fichier non-GEDCOM. Echec de {3}.";
                 case 3284: return "Allocation de mémoire tampons";
                 case 3285: return "Cette opération peut prre du temps: Vous avez un gros fichier";
                 case 3286: return "---------------------------------";

@@ -28,7 +28,9 @@ namespace NORLADOR
             updateConter++;
             this._statusBar.Value = updateConter;
             this._statusBar.Update();	
-            this._statusBar.CreateGraphics().DrawString(temp, new System.Drawing.Font("Arial",8.25F,System.Drawing.FontStyle.Regular),brush,new PointF(width, height));
+            using (System.Drawing.Graphics graphics = this._statusBar.CreateGraphics())
+            using (System.Drawing.Font font = new System.Drawing.Font("Arial",8.25F,System.Drawing.FontStyle.Regular))
+                graphics.DrawString(temp, font,brush,new PointF(width, height));
              return;
         }    
 
@@ -75,12 +77,14 @@ namespace NORLADOR
                 // The value must lie between the bar's Minimum and Maximum, or the ProgressBar
                 // throws ArgumentOutOfRangeException.
                 _statusBar.Value = theStatusBarPercent;	
-                // The text is painted straight onto the control rather than through its Paint
-                // event, so any later repaint of the bar wipes it out.
-                _statusBar.CreateGraphics().DrawString(theStatusBarPercent.ToString()+"%",new System.Drawing.Font("Arial",8.25F,System.Drawing.FontStyle.Regular),System.Drawing.Brushes.Black,new PointF(_statusBar.Width/2 - 10, (_statusBar.Height  / 2)-7));
                 // Update forces an immediate repaint while the build loop keeps the message queue
                 // busy.
                 _statusBar.Update();		
+                // The text is painted straight onto the control rather than through its Paint
+                // event, so any later repaint of the bar wipes it out.
+                using (System.Drawing.Graphics graphics = _statusBar.CreateGraphics())
+                using (System.Drawing.Font font = new System.Drawing.Font("Arial",8.25F,System.Drawing.FontStyle.Regular))
+                    graphics.DrawString(theStatusBarPercent.ToString()+"%",font,System.Drawing.Brushes.Black,new PointF(_statusBar.Width/2 - 10, (_statusBar.Height  / 2)-7));
                 _labelStatus.Text = theTextString;
                 _labelStatus.Update();
             }

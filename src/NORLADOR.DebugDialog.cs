@@ -247,7 +247,10 @@ namespace NORLADOR
             // DeleteSubKeyTree throws if the key is missing. The reset applies at once, whether or
             // not Save is pressed.
             if (subKey != null)
+            {
+                subKey.Close();
                 cuKey.DeleteSubKeyTree (Resource1.Resource_registrySubKey);
+            }
             // re-read the registry
             parentDialog.ReadRegistry();
         }

@@ -558,6 +558,7 @@ namespace NORLADOR
             {
                 Image im = Image.FromFile(path + f.Name);
                 rw.AddResource(f.Name, im);
+                im.Dispose();
             }
             // Write resource file
             rw.Generate();
@@ -671,8 +672,6 @@ namespace NORLADOR
             processingThreadClass = new ProcessingThreadClass(this);
             processingThread = new Thread(new ThreadStart(processingThreadClass.StartProcessing));
 
-            _buttonViewFiles.Enabled = false;
-
             if (_textBoxGEDCOMInputFile.Text.Length < 1)
                 MessageBox.Show(LoadDialogLanguageString(2271), @"GEDCOM File");
             else if (_textBoxOutputFile.Text.Length < 1)
@@ -711,6 +710,7 @@ namespace NORLADOR
                     return; // Problems with saving to Registry
 
                 ReadRegistry(); // To refresh objects that need them
+                _buttonViewFiles.Enabled = false;
                    // Start Processing
                 processingThread.Start();
             }

@@ -603,7 +603,7 @@ namespace NORLADOR
             if(fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 _labelNameOfCSSFile.Text = fileDialog.FileName;
-                parentDialog.settings.useCustomCSSFileName = fileDialog.SafeFileName;
+                parentDialog.settings.useCustomCSSFileName = fileDialog.FileName;
             }
         }
 

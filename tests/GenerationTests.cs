@@ -59,6 +59,11 @@ namespace NORLADOR.Tests
                 Assert.True(Gui.Control(main, "_buttonViewFiles").Enabled);
                 Assert.True(Gui.Control(main, "_buttonCreateHTMLFiles").Enabled);
                 Assert.EndsWith("index.htm", (string)Gui.Field(main, "viewFilesPath"));
+
+                // A run refused for want of an input file leaves the written site viewable.
+                Gui.ChooseFiles(main, "", site);
+                Gui.CreateHTMLFiles(main);
+                Assert.True(Gui.Control(main, "_buttonViewFiles").Enabled);
             });
         }
 
@@ -92,6 +97,8 @@ namespace NORLADOR.Tests
                 Assert.Contains("3 noms de famille", french);
                 Assert.Contains("unregistrierten Version von NORLADOR Version 4.39", Gui.Page(site, "gr.htm"));
                 Assert.Contains("Marc Delorme", Gui.Page(site, "fr.htm"));
+                Assert.Contains("<title>Genealogie-Daten Seite 1 (Seiten Stammbaum)</title>", Gui.Page(site, "gp_0.htm"));
+                Assert.Contains("<title>Genealogie-Daten Seite 1 (Seiten Nachkommen)</title>", Gui.Page(site, "gd_0.htm"));
             });
         }
 

@@ -168,6 +168,7 @@ namespace NORLADOR.Tests
                         Get<TextBox>(owner, "_textBoxName").Text = "Ada Keeper";
                         Get<TextBox>(owner, "_textBoxAddress1").Text = "1 Elm Road";
                         Get<TextBox>(owner, "_textBoxHomepage1").Text = "http://keeper.example";
+                        Get<CheckBox>(owner, "_checkBoxTargerTop").Checked = false;
                         Gui.Click(owner, "_buttonSave");
                     });
                     Gui.Click(dialog, "_buttonUserInfo");
@@ -205,7 +206,8 @@ namespace NORLADOR.Tests
                 string basePage = Gui.Page(site, "index.htm");
                 Assert.Contains("Ada Keeper<br/>", basePage);
                 Assert.Contains("1 Elm Road<br/>", basePage);
-                Assert.Contains("<a href=\"http://keeper.example\"", basePage);
+                // The link opens in the top frame only when the owner chose so.
+                Assert.Contains("<a href=\"http://keeper.example\">", basePage);
                 Assert.Contains("<p class=\"RedDot\">", basePage);
                 Assert.False(File.Exists(Path.Combine(site, "ebf_j.htm")));
                 string family = Gui.Page(site, "ef_0.htm");
