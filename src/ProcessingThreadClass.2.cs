@@ -482,7 +482,6 @@ namespace NORLADOR
                    st = st.Substring(0, spaceIndex); // Trim off any data after the first space
               }
 
-              if (st == "ABBR" | st == "ABBREVIATION") return ABBREVIATION;
               if (st == "ADDR" | st == "ADDRESS") return ADDRESS;
               if (st == "ABBR" | st == "ABBREVIATION") return ABBREVIATION;
               if (st == "ADR2" | st == "ADDRESS2") return ADDRESS2;
