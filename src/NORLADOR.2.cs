@@ -295,7 +295,7 @@ namespace NORLADOR
 					rkOurRootKey.SetValue(Resource1.RESOURCE_FIRST_NAME_INDEX, this.settings.createFirstNameIndex, RegistryValueKind.DWord );
 					// Converted to 1 or 0 explicitly. The other flags pass the bool straight
 					// through.
-					rkOurRootKey.SetValue(Resource1.RESOURCE_MARK_ANCESTORS, this.settings.markAllAncestors ? (int)1:(int)0, RegistryValueKind.DWord );
+					rkOurRootKey.SetValue(Resource1.RESOURCE_MARK_ANCESTORS, this.settings.markAllAncestors ? 1:0, RegistryValueKind.DWord );
 					rkOurRootKey.SetValue(Resource1.RESOURCE_SHOW_GEDCOM_IDS, this.settings.showGEDCOMIDs, RegistryValueKind.DWord );
 					rkOurRootKey.SetValue(Resource1.RESOURCE_LastNameFirst, this.settings.LastNameFirst, RegistryValueKind.DWord );
 					rkOurRootKey.SetValue(Resource1.RESOURCE_GEDCOM_ID, this.settings.gedcomID, RegistryValueKind.String );
@@ -504,7 +504,7 @@ namespace NORLADOR
 					this.SaveColorInRegistry(settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex0], Resource1.Resource_color_family1);
 					this.SaveColorInRegistry(settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex1], Resource1.Resource_color_family2);
 					this.SaveColorInRegistry(settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex2], Resource1.Resource_color_family3);
-					rkOurRootKey.SetValue(Resource1.Resource_color_dontusefamilycolors, this.settings.dontUseFamilyColors ? (int)1:(int)0, RegistryValueKind.DWord );
+					rkOurRootKey.SetValue(Resource1.Resource_color_dontusefamilycolors, this.settings.dontUseFamilyColors ? 1:0, RegistryValueKind.DWord );
 				}
 				catch(Exception e)
 				{

@@ -33,7 +33,7 @@ namespace NORLADOR
 		string theDescription;
 		string theTag;
 
-		RegistryKey myKey = null;
+		RegistryKey rootKey = null;
 
 		try
 		{
@@ -45,17 +45,17 @@ namespace NORLADOR
 
 			//==============================================================
 
-			RegistryKey myKeyC = Registry.CurrentUser;		//Read it from the current user
+			RegistryKey currentUserKey = Registry.CurrentUser;		//Read it from the current user
 
 			// The key is opened for writing because the settings are written back into it later in
 			// this method.
-			myKey = myKeyC.OpenSubKey(Resource1.Resource_registrySubKey, true);	//Open the main registry key
+			rootKey = currentUserKey.OpenSubKey(Resource1.Resource_registrySubKey, true);	//Open the main registry key
 
-			if (myKey == null) // If not exist...
+			if (rootKey == null) // If not exist...
 			{
 				// A missing main key is created and filled in before anything is read from it, so
 				// a first run reads initial values rather than nulls.
-				myKey = myKeyC.CreateSubKey(Resource1.Resource_registrySubKey);
+				rootKey = currentUserKey.CreateSubKey(Resource1.Resource_registrySubKey);
 				InitializeRegistry();
 			}
 
@@ -66,7 +66,7 @@ namespace NORLADOR
 			{
 				// debugFlags is a bit set. Bit value 2 turns on the log file; the other bits are
 				// tested elsewhere.
-				debugFlags = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_DEBUG_FLAGS));
+				debugFlags = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_DEBUG_FLAGS));
 			}
 			catch(Exception e)
 			{
@@ -79,7 +79,7 @@ namespace NORLADOR
 			try
 			{
 
-				_textBoxOutputFile.Text =  myKey.GetValue(Resource1.RESOURCE_OUTPUT_DIRECTORY).ToString();
+				_textBoxOutputFile.Text =  rootKey.GetValue(Resource1.RESOURCE_OUTPUT_DIRECTORY).ToString();
 			}
 			catch (Exception e)
 			{
@@ -126,25 +126,25 @@ namespace NORLADOR
 			//***************************
 
 
-			RegistryKey myKey2 = myKeyC.OpenSubKey(Resource1.Resource_registrySubKeyNotes, true); ;	//Read it from the CurrentUser
+			RegistryKey notesKey = currentUserKey.OpenSubKey(Resource1.Resource_registrySubKeyNotes, true); ;	//Read it from the CurrentUser
 
 
 			// The notes and titles keys are created when absent, so the reads below always have a
 			// key to query.
-			if (myKey2 == null) // If not exist...
+			if (notesKey == null) // If not exist...
 			{
 				WriteToLogFile(String.Format("Creating Notes Sub Key", 5));
-				myKey2 = myKeyC.CreateSubKey(Resource1.Resource_registrySubKeyNotes);
+				notesKey = currentUserKey.CreateSubKey(Resource1.Resource_registrySubKeyNotes);
 			}else {
 				WriteToLogFile(String.Format("Found Notes Sub Key", 6));
 			}
 
-			RegistryKey myKey3 = myKeyC.OpenSubKey(Resource1.Resource_registrySubKeyTitles, true); ;	//Read it from the CurrentUser
+			RegistryKey titlesKey = currentUserKey.OpenSubKey(Resource1.Resource_registrySubKeyTitles, true); ;	//Read it from the CurrentUser
 
-			if (myKey3 == null) // If not exist...
+			if (titlesKey == null) // If not exist...
 			{
 				WriteToLogFile(String.Format("Creating titles Sub Key", 5));
-				myKey3 = myKeyC.CreateSubKey(Resource1.Resource_registrySubKeyTitles);
+				titlesKey = currentUserKey.CreateSubKey(Resource1.Resource_registrySubKeyTitles);
 			}else {
 				WriteToLogFile(String.Format("Found titles Sub Key", 6));
 			}
@@ -167,10 +167,10 @@ namespace NORLADOR
 						return(false);
 					}
 					// A tag with no stored value becomes false, meaning that note is left out.
-					notesArray[i].isIncludeNote = Convert.ToBoolean(myKey2.GetValue(theTag));
+					notesArray[i].isIncludeNote = Convert.ToBoolean(notesKey.GetValue(theTag));
 					notesArray[i].theDescription = theDescription;
 					notesArray[i].theTag = theTag;
-					WriteToLogFile(String.Format("Loaded Note {0}: isIncludeNote = {1}  Tag {3}   Description {2}",(int) i,notesArray[i].isIncludeNote,notesArray[i].theDescription,notesArray[i].theTag));
+					WriteToLogFile(String.Format("Loaded Note {0}: isIncludeNote = {1}  Tag {3}   Description {2}",i,notesArray[i].isIncludeNote,notesArray[i].theDescription,notesArray[i].theTag));
 				}
 			}
 
@@ -181,7 +181,7 @@ namespace NORLADOR
 	// ^tag^loadsavesettings Get GEDCOM File name to be processed
 			try
 			{
-				_textBoxGEDCOMInputFile.Text =  myKey.GetValue(Resource1.RESOURCE_INPUT_FILE).ToString();
+				_textBoxGEDCOMInputFile.Text =  rootKey.GetValue(Resource1.RESOURCE_INPUT_FILE).ToString();
 			}
 			catch (Exception e)
 			{
@@ -194,7 +194,7 @@ namespace NORLADOR
 	// ^tag^loadsavesettings File Extention
 			try
 			{
-				outputFileExtensions =  Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_OUTPUT_FILE_EXTENTIONS));
+				outputFileExtensions =  Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_OUTPUT_FILE_EXTENTIONS));
 			}
 			catch (Exception e)
 			{
@@ -207,7 +207,7 @@ namespace NORLADOR
 			
 			try
 			{
-				outputFileExtensionsString =  myKey.GetValue(Resource1.RESOURCE_OUTPUT_FILE_EXTENTIONS_STRING).ToString();
+				outputFileExtensionsString =  rootKey.GetValue(Resource1.RESOURCE_OUTPUT_FILE_EXTENTIONS_STRING).ToString();
 			}
 			catch (Exception e)
 			{
@@ -243,12 +243,12 @@ namespace NORLADOR
 			// Fourteen languages are read. createLanguageRegistryName,
 			// basePageLanguageRegistryName, createLanguagePages and basePageNamesForLanguages must
 			// each hold at least 14 entries.
-			for (Int32 index = 0; index < 14; index++)
+			for (Int32 index = 0; index < (int)EnumSharedDataType.enumEntriesInLanguageArray; index++)
 			{
 				try
 				{
 					sKeyName =  createLanguageRegistryName[index];
-					createLanguagePages[index] =  Convert.ToBoolean(myKey.GetValue(sKeyName));
+					createLanguagePages[index] =  Convert.ToBoolean(rootKey.GetValue(sKeyName));
 					WriteToLogFile(String.Format("createLanguagePages[{1}] = {0}",createLanguagePages[index], index));
 				}
 				catch (Exception e)
@@ -261,7 +261,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName =  basePageLanguageRegistryName[index];
-					basePageNamesForLanguages[index] =  myKey.GetValue(sKeyName).ToString();
+					basePageNamesForLanguages[index] =  rootKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("basePageNamesForLanguages[{1}] = {0}",basePageNamesForLanguages[index],index));
 
 				}
@@ -275,18 +275,18 @@ namespace NORLADOR
 
 			// Only the first two languages are shown in controls here. The other entries are
 			// loaded into the arrays only.
-			this._englishCheckBox.Checked = createLanguagePages[0];
-			this._englishTextBox.Text = basePageNamesForLanguages[0];
+			this._englishCheckBox.Checked = createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageEnglish];
+			this._englishTextBox.Text = basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageEnglish];
 
-			this._frenchCheckBox.Checked = createLanguagePages[1];
-			this._frenchTextBox.Text = basePageNamesForLanguages[1];
+			this._frenchCheckBox.Checked = createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageFrench];
+			this._frenchTextBox.Text = basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageFrench];
 
 
 	// ^tag^loadsavesettings Load user Info
 			try
 			{
 				// username
-				userInfoStructure.username = myKey.GetValue(Resource1.RESOURCE_USER_NAME).ToString();
+				userInfoStructure.username = rootKey.GetValue(Resource1.RESOURCE_USER_NAME).ToString();
 			}
 			catch (Exception e)
 			{
@@ -298,7 +298,7 @@ namespace NORLADOR
 			try
 			{
 				//email
-				userInfoStructure.email = myKey.GetValue(Resource1.RESOURCE_USER_EMAIL).ToString();
+				userInfoStructure.email = rootKey.GetValue(Resource1.RESOURCE_USER_EMAIL).ToString();
 			}
 			catch (Exception e)
 			{
@@ -310,7 +310,7 @@ namespace NORLADOR
 			//address1
 			try
 			{
-				userInfoStructure.address1 = myKey.GetValue(Resource1.RESOURCE_USER_ADDRESS1).ToString();
+				userInfoStructure.address1 = rootKey.GetValue(Resource1.RESOURCE_USER_ADDRESS1).ToString();
 			}
 			catch (Exception e)
 			{
@@ -322,7 +322,7 @@ namespace NORLADOR
 			//address 2
 			try
 			{
-				userInfoStructure.address2 = myKey.GetValue(Resource1.RESOURCE_USER_ADDRESS2).ToString();
+				userInfoStructure.address2 = rootKey.GetValue(Resource1.RESOURCE_USER_ADDRESS2).ToString();
 			}
 			catch (Exception e)
 			{
@@ -334,7 +334,7 @@ namespace NORLADOR
 			//address 3
 			try
 			{
-				userInfoStructure.address3 = myKey.GetValue(Resource1.RESOURCE_USER_ADDRESS3).ToString();
+				userInfoStructure.address3 = rootKey.GetValue(Resource1.RESOURCE_USER_ADDRESS3).ToString();
 			}
 			catch (Exception e)
 			{
@@ -347,7 +347,7 @@ namespace NORLADOR
 			//hompage 1
 			try
 			{
-				userInfoStructure.homepage1 = myKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE1).ToString();
+				userInfoStructure.homepage1 = rootKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE1).ToString();
 			}
 			catch (Exception e)
 			{
@@ -359,7 +359,7 @@ namespace NORLADOR
 			//homepage 2
 			try
 			{
-				userInfoStructure.homepage2 = myKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE2).ToString();
+				userInfoStructure.homepage2 = rootKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE2).ToString();
 			}
 			catch (Exception e)
 			{
@@ -371,7 +371,7 @@ namespace NORLADOR
 			//homepage 3		
 			try
 			{
-				userInfoStructure.homepage3 = myKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE3).ToString();
+				userInfoStructure.homepage3 = rootKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE3).ToString();
 			}
 			catch (Exception e)
 			{
@@ -385,7 +385,7 @@ namespace NORLADOR
 
 			try
 			{
-				userInfoStructure.homepage4 = myKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE4).ToString();
+				userInfoStructure.homepage4 = rootKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE4).ToString();
 			}
 			catch (Exception e)
 			{
@@ -397,7 +397,7 @@ namespace NORLADOR
 			//homepage 5			
 			try
 			{
-				userInfoStructure.homepage5 = myKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE5).ToString();
+				userInfoStructure.homepage5 = rootKey.GetValue(Resource1.RESOURCE_USER_HOMEPAGE5).ToString();
 			}
 			catch (Exception e)
 			{
@@ -411,7 +411,7 @@ namespace NORLADOR
 			try
 			{
 				// A missing value gives false, not the true set in the catch.
-				userInfoStructure.target_top = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_USER_TOP));
+				userInfoStructure.target_top = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_USER_TOP));
 			}
 			catch (Exception e)
 			{
@@ -425,7 +425,7 @@ namespace NORLADOR
 			//disquise email
 			try
 			{
-				userInfoStructure.disquiseEmail = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_USER_DISQUISE));
+				userInfoStructure.disquiseEmail = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_USER_DISQUISE));
 			}
 			catch (Exception e)
 			{
@@ -437,7 +437,7 @@ namespace NORLADOR
 			//custom back ground path
 			try
 			{
-				settings.customerBackgroundPath = myKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_PATH).ToString();
+				settings.customerBackgroundPath = rootKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_PATH).ToString();
 			}
 			catch (Exception e)
 			{
@@ -449,7 +449,7 @@ namespace NORLADOR
 			//custom back ground file name
 			try
 			{
-				settings.useCustomBackgroundSafeFileName = myKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_FILE_NAME).ToString();
+				settings.useCustomBackgroundSafeFileName = rootKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_FILE_NAME).ToString();
 			}
 			catch (Exception e)
 			{
@@ -461,7 +461,7 @@ namespace NORLADOR
 			//custom background used
 			try
 			{
-				settings.useCustomBackground = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_CUSTOM));
+				settings.useCustomBackground = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_CUSTOM));
 			}
 			catch (Exception e)
 			{
@@ -474,7 +474,7 @@ namespace NORLADOR
 			//use default background
 			try
 			{
-				settings.useDefaultBackGround = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_DEFAULT));
+				settings.useDefaultBackGround = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_CUSTOMER_BACKGROUND_DEFAULT));
 			}
 			catch (Exception e)
 			{
@@ -488,7 +488,7 @@ namespace NORLADOR
 			//use custom CSS file
 			try
 			{
-				settings.useCustomCSSFileName =  myKey.GetValue(Resource1.RESOURCE_CUSTOMER_CSS_FILE_NAME).ToString();
+				settings.useCustomCSSFileName =  rootKey.GetValue(Resource1.RESOURCE_CUSTOMER_CSS_FILE_NAME).ToString();
 			}
 			catch (Exception e)
 			{
@@ -501,7 +501,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.useCustomCSSFile = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_USE_CUSTOM_CSS_FILE));
+				settings.useCustomCSSFile = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_USE_CUSTOM_CSS_FILE));
 			}
 			catch (Exception e)
 			{
@@ -514,7 +514,7 @@ namespace NORLADOR
 			//Baptism
 			try
 			{
-				settings.useBaptism = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_USE_BAPTISM));
+				settings.useBaptism = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_USE_BAPTISM));
 			}
 			catch (Exception e)
 			{
@@ -527,7 +527,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.includeCopyRight = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_INCLUDE_COPYRIGHT));
+				settings.includeCopyRight = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_INCLUDE_COPYRIGHT));
 			}
 			catch (Exception e)
 			{
@@ -540,7 +540,7 @@ namespace NORLADOR
 			//include birth death on index pg
 			try
 			{
-				settings.includeBirthAndDeathOnIndexPages = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_INCLUDE_BIRTH_ON_INDEX));
+				settings.includeBirthAndDeathOnIndexPages = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_INCLUDE_BIRTH_ON_INDEX));
 			}
 			catch (Exception e)
 			{
@@ -553,7 +553,7 @@ namespace NORLADOR
 			//INCLUDE GENDER ON INDEX PG
 			try
 			{
-				settings.includeGenderOnIndexPages = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_INCLUDE_GENDER));
+				settings.includeGenderOnIndexPages = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_INCLUDE_GENDER));
 			}
 			catch (Exception e)
 			{
@@ -567,7 +567,7 @@ namespace NORLADOR
 			//Create FIRST NAME INDEX
 			try
 			{
-				settings.createFirstNameIndex = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_FIRST_NAME_INDEX));
+				settings.createFirstNameIndex = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_FIRST_NAME_INDEX));
 			}
 			catch (Exception e)
 			{
@@ -580,7 +580,7 @@ namespace NORLADOR
 			//make  marks next to ancestors
 			try
 			{
-				settings.markAllAncestors = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_MARK_ANCESTORS));
+				settings.markAllAncestors = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_MARK_ANCESTORS));
 			}
 			catch (Exception e)
 			{
@@ -593,7 +593,7 @@ namespace NORLADOR
 			//show GEDCOM IDs
 			try
 			{
-				settings.showGEDCOMIDs = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_SHOW_GEDCOM_IDS));
+				settings.showGEDCOMIDs = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_SHOW_GEDCOM_IDS));
 			}
 			catch (Exception e)
 			{
@@ -605,7 +605,7 @@ namespace NORLADOR
 			//last name first
 			try
 			{
-				settings.LastNameFirst = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_LastNameFirst));
+				settings.LastNameFirst = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_LastNameFirst));
 			}
 			catch (Exception e)
 			{
@@ -617,7 +617,7 @@ namespace NORLADOR
 			//GEDCOM ID
 			try
 			{
-				settings.gedcomID =  myKey.GetValue(Resource1.RESOURCE_GEDCOM_ID).ToString();
+				settings.gedcomID =  rootKey.GetValue(Resource1.RESOURCE_GEDCOM_ID).ToString();
 			}
 			catch (Exception e)
 			{
@@ -629,7 +629,7 @@ namespace NORLADOR
 			//labele in french
 			try
 			{
-				labelsInFrench = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_LABES_IN_FRENCH));
+				labelsInFrench = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_LABES_IN_FRENCH));
 			}
 			catch (Exception e)
 			{
@@ -641,7 +641,7 @@ namespace NORLADOR
 			//supress living
 			try
 			{
-				privacySettings.supressLiving = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_LIVING));
+				privacySettings.supressLiving = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_LIVING));
 			}
 			catch (Exception e)
 			{
@@ -653,7 +653,7 @@ namespace NORLADOR
 			//supress LDS LIVING
 			try
 			{
-				privacySettings.supressLDSLiving = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_LIVING_LDS));
+				privacySettings.supressLDSLiving = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_LIVING_LDS));
 			}
 			catch (Exception e)
 			{
@@ -666,7 +666,7 @@ namespace NORLADOR
 			//supress LDS death
 			try
 			{
-				privacySettings.supressLDSDesth = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_DEATH_LDS));
+				privacySettings.supressLDSDesth = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_DEATH_LDS));
 			}
 			catch (Exception e)
 			{
@@ -679,7 +679,7 @@ namespace NORLADOR
 			//Privacy born before 
 			try
 			{
-				privacySettings.bornBeforeYear = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_BORN));
+				privacySettings.bornBeforeYear = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_BORN));
 			}
 			catch (Exception e)
 			{
@@ -691,7 +691,7 @@ namespace NORLADOR
 			//Privacy married after 
 			try
 			{
-				privacySettings.marriedBeforYear = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_MARRIED));
+				privacySettings.marriedBeforYear = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_MARRIED));
 			}
 			catch (Exception e)
 			{
@@ -706,7 +706,7 @@ namespace NORLADOR
 			//suppress notes that containt
 			try
 			{
-				privacySettings.supressNotesContaining = myKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_NOTES_CONTAINING).ToString();
+				privacySettings.supressNotesContaining = rootKey.GetValue(Resource1.RESOURCE_PRIVACY_SUPPRESS_NOTES_CONTAINING).ToString();
 			}
 			catch (Exception e)
 			{
@@ -719,12 +719,12 @@ namespace NORLADOR
 	// ^tag^loadsavesettings Load Text information
 
 			//Names
-			for (Int32 index = 0; index < 14; index++)
+			for (Int32 index = 0; index < (int)EnumSharedDataType.enumEntriesInLanguageArray; index++)
 			{
 				try
 				{
 					sKeyName = string.Format("TitleB4-{0}-{1}", createLanguageRegistryName[index], "f");
-					customizePageSettings[index].textBeforePageNumberFamily =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textBeforePageNumberFamily =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforePageNumberFamily = {0}",customizePageSettings[index].textBeforePageNumberFamily, index));
 				}
 				catch (Exception e)
@@ -736,7 +736,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("TitleAfter-{0}-{1}", createLanguageRegistryName[index], "f");
-					customizePageSettings[index].textAfterPageNumberFamily =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterPageNumberFamily =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterPageNumberFamily = {0}",customizePageSettings[index].textAfterPageNumberFamily, index));
 				}
 				catch (Exception e)
@@ -749,7 +749,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentB4-{0}-{1}", createLanguageRegistryName[index], "f");
-					customizePageSettings[index].textBeforeContentFamily =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textBeforeContentFamily =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforeContentFamily = {0}",customizePageSettings[index].textBeforeContentFamily, index));
 				}
 				catch (Exception e)
@@ -761,7 +761,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentAfter-{0}-{1}", createLanguageRegistryName[index], "f");
-					customizePageSettings[index].textAfterContentFamily =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterContentFamily =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterContentFamily = {0}",customizePageSettings[index].textAfterContentFamily, index));
 				}
 				catch (Exception e)
@@ -774,10 +774,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("TitleB4-{0}-{1}", createLanguageRegistryName[index],  "d");
-					// myStr is reused here to hold the value before it is stored. The catch then
-					// overwrites it with the error message.
-					myStr = myKey3.GetValue(sKeyName).ToString();
-					customizePageSettings[index].textBeforePageNumberDescendency = myStr;
+					customizePageSettings[index].textBeforePageNumberDescendency =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforePageNumberDescendency = {0}",customizePageSettings[index].textBeforePageNumberDescendency, index));
 				}
 				catch (Exception e)
@@ -789,7 +786,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("TitleAfter-{0}-{1}", createLanguageRegistryName[index],  "d");
-					customizePageSettings[index].textAfterPageNumberDescendency =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterPageNumberDescendency =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterPageNumberDescendency = {0}",customizePageSettings[index].textAfterPageNumberDescendency, index));
 				}
 				catch (Exception e)
@@ -802,7 +799,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentB4-{0}-{1}", createLanguageRegistryName[index],  "d");
-					customizePageSettings[index].textBeforeContentDescendency =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textBeforeContentDescendency =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforeContentDescendency = {0}",customizePageSettings[index].textBeforeContentDescendency, index));
 				}
 				catch (Exception e)
@@ -814,7 +811,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentAfter-{0}-{1}", createLanguageRegistryName[index],  "d");
-					customizePageSettings[index].textAfterContentDescendency =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterContentDescendency =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterContentDescendency = {0}",customizePageSettings[index].textAfterContentDescendency, index));
 				}
 				catch (Exception e)
@@ -827,7 +824,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("TitleB4-{0}-{1}", createLanguageRegistryName[index],  "p");
-					customizePageSettings[index].textBeforePageNumberPedigree =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textBeforePageNumberPedigree =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforePageNumberPedigree = {0}",customizePageSettings[index].textBeforePageNumberPedigree, index));
 				}
 				catch (Exception e)
@@ -839,7 +836,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("TitleAfter-{0}-{1}", createLanguageRegistryName[index],  "p");
-					customizePageSettings[index].textAfterPageNumberPedigree =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterPageNumberPedigree =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterPageNumberPedigree = {0}",customizePageSettings[index].textAfterPageNumberPedigree, index));
 				}
 				catch (Exception e)
@@ -852,7 +849,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentB4-{0}-{1}", createLanguageRegistryName[index],  "p");
-					customizePageSettings[index].textBeforeContentPedigree =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textBeforeContentPedigree =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforeContentPedigree = {0}",customizePageSettings[index].textBeforeContentPedigree, index));
 				}
 				catch (Exception e)
@@ -864,7 +861,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentAfter-{0}-{1}", createLanguageRegistryName[index],  "p");
-					customizePageSettings[index].textAfterContentPedigree =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterContentPedigree =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterContentPedigree = {0}",customizePageSettings[index].textAfterContentPedigree, index));
 				}
 				catch (Exception e)
@@ -876,7 +873,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("TitleB4-{0}-{1}", createLanguageRegistryName[index],  "n");
-					customizePageSettings[index].textBeforePageNumberNotes =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textBeforePageNumberNotes =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforePageNumberNotes = {0}",customizePageSettings[index].textBeforePageNumberNotes, index));
 				}
 				catch (Exception e)
@@ -888,7 +885,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("TitleAfter-{0}-{1}", createLanguageRegistryName[index],  "n");
-					customizePageSettings[index].textAfterPageNumberNotes =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterPageNumberNotes =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterPageNumberNotes = {0}",customizePageSettings[index].textAfterPageNumberNotes, index));
 				}
 				catch (Exception e)
@@ -902,7 +899,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentB4-{0}-{1}", createLanguageRegistryName[index],  "n");
-					customizePageSettings[index].textBeforeContentNotes =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textBeforeContentNotes =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textBeforeContentNotes = {0}",customizePageSettings[index].textBeforeContentNotes, index));
 				}
 				catch (Exception e)
@@ -914,7 +911,7 @@ namespace NORLADOR
 				try
 				{
 					sKeyName = string.Format("ContentAfter-{0}-{1}", createLanguageRegistryName[index],  "n");
-					customizePageSettings[index].textAfterContentNotes =  myKey3.GetValue(sKeyName).ToString();
+					customizePageSettings[index].textAfterContentNotes =  titlesKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("customizePageSettings[{1}].textAfterContentNotes = {0}",customizePageSettings[index].textAfterContentNotes, index));
 				}
 				catch (Exception e)
@@ -929,7 +926,7 @@ namespace NORLADOR
 					// Unlike the texts above, the base page title comes from the main key, not the
 					// titles key.
 					sKeyName = basePageTitleRegistryName[index];
-					basePageTitle[index] =  myKey.GetValue(sKeyName).ToString();
+					basePageTitle[index] =  rootKey.GetValue(sKeyName).ToString();
 					WriteToLogFile(String.Format("basePageTitle[{1}] = {0}",basePageTitle[index], index));
 				}
 				catch (Exception e)
@@ -945,57 +942,57 @@ namespace NORLADOR
 			// The switch maps each language index to its value name for creating notes pages. The
 			// loop bound of 14 keeps the index within the cases, so notesRegName is always set
 			// before it is read.
-			for (Int32 index = 0; index < 14; index++)
+			for (Int32 index = 0; index < (int)EnumSharedDataType.enumEntriesInLanguageArray; index++)
 			{
 				switch (index)
 				{
-				case 0:
+				case (int)EnumSharedDataType.enumIndexLanguageEnglish:
 					notesRegName = Resource1.RESOURCE_createNotesEnglish;
 					break;
-				case 1:
+				case (int)EnumSharedDataType.enumIndexLanguageFrench:
 					notesRegName = Resource1.RESOURCE_createNotesFrench;
 					break;
-				case 2:
+				case (int)EnumSharedDataType.enumIndexLanguageGerman:
 					notesRegName = Resource1.RESOURCE_createNotesGerman;
 					break;
-				case 3:
+				case (int)EnumSharedDataType.enumIndexLanguageDutch:
 					notesRegName = Resource1.RESOURCE_createNotesDutch;
 					break;
-				case 4:
+				case (int)EnumSharedDataType.enumIndexLanguageSpanish:
 					notesRegName = Resource1.RESOURCE_createNotesSpanish;
 					break;
-				case 5:
+				case (int)EnumSharedDataType.enumIndexLanguageDanish:
 					notesRegName = Resource1.RESOURCE_createNotesDanish;
 					break;
-				case 6:
+				case (int)EnumSharedDataType.enumIndexLanguageNorwegian:
 					notesRegName = Resource1.RESOURCE_createNotesNorwegian;
 					break;
-				case 7:
+				case (int)EnumSharedDataType.enumIndexLanguageItalian:
 					notesRegName = Resource1.RESOURCE_createNotesItalian;
 					break;
-				case 8:
+				case (int)EnumSharedDataType.enumIndexLanguagePortuguese:
 					notesRegName = Resource1.RESOURCE_createNotesPortuguese;
 					break;
-				case 9:
+				case (int)EnumSharedDataType.enumIndexLanguagePolish:
 					notesRegName = Resource1.RESOURCE_createNotesPolish;
 					break;
-				case 10:
+				case (int)EnumSharedDataType.enumIndexLanguageSlovenian:
 					notesRegName = Resource1.RESOURCE_createNotesSlovenian;
 					break;
-				case 11:
+				case (int)EnumSharedDataType.enumIndexLanguageAfrikaans:
 					notesRegName = Resource1.RESOURCE_createNotesAfrikaans;
 					break;
-				case 12:
+				case (int)EnumSharedDataType.enumIndexLanguageSwedish:
 					notesRegName = Resource1.RESOURCE_createNotesSwedish;
 					break;
-				case 13:
+				case (int)EnumSharedDataType.enumIndexLanguageCanadian:
 					notesRegName = Resource1.RESOURCE_createNotesCanadian;
 					break;
 				}
 				try
 				{
 					// settings.createNoatesPages must hold at least 14 entries.
-					settings.createNoatesPages[index] =  Convert.ToBoolean(myKey.GetValue(notesRegName));
+					settings.createNoatesPages[index] =  Convert.ToBoolean(rootKey.GetValue(notesRegName));
 				}
 				catch (Exception e)
 				{
@@ -1008,7 +1005,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.createDescendancyPages =  Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_createDescendancyPages));
+				settings.createDescendancyPages =  Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_createDescendancyPages));
 			}
 			catch (Exception e)
 			{
@@ -1019,7 +1016,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.createFamilyPages =  Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_createFamilyPages));
+				settings.createFamilyPages =  Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_createFamilyPages));
 			}
 			catch (Exception e)
 			{
@@ -1030,7 +1027,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.createPedigreePages =  Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_createPedigreePages));
+				settings.createPedigreePages =  Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_createPedigreePages));
 			}
 			catch (Exception e)
 			{
@@ -1044,7 +1041,7 @@ namespace NORLADOR
 			// apply only to stored values that cannot be converted.
 			try
 			{
-				settings.namesPerIndexPage = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_namesPerIndexPage));
+				settings.namesPerIndexPage = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_namesPerIndexPage));
 			}
 			catch (Exception e)
 			{
@@ -1055,7 +1052,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.groupsPerPageDescendancy = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_groupsPerPageDescendancy));
+				settings.groupsPerPageDescendancy = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_groupsPerPageDescendancy));
 			}
 			catch (Exception e)
 			{
@@ -1066,7 +1063,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.groupsPerPageFamily = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_groupsPerPageFamily));
+				settings.groupsPerPageFamily = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_groupsPerPageFamily));
 			}
 			catch (Exception e)
 			{
@@ -1077,7 +1074,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.groupsPerPageNotes = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_groupsPerPageNotes));
+				settings.groupsPerPageNotes = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_groupsPerPageNotes));
 			}
 			catch (Exception e)
 			{
@@ -1088,7 +1085,7 @@ namespace NORLADOR
 
 			try
 			{
-				settings.groupsPerPagePedigree = Convert.ToInt32(myKey.GetValue(Resource1.RESOURCE_groupsPerPagePedigree));
+				settings.groupsPerPagePedigree = Convert.ToInt32(rootKey.GetValue(Resource1.RESOURCE_groupsPerPagePedigree));
 			}
 			catch (Exception e)
 			{
@@ -1100,7 +1097,7 @@ namespace NORLADOR
 			//Group per topmist parent
 			try
 			{
-				settings.groupPerTopmistPerent = Convert.ToBoolean(myKey.GetValue(Resource1.RESOURCE_groupPerTopmistPerent));
+				settings.groupPerTopmistPerent = Convert.ToBoolean(rootKey.GetValue(Resource1.RESOURCE_groupPerTopmistPerent));
 			}
 			catch (Exception e)
 			{
@@ -1115,121 +1112,121 @@ namespace NORLADOR
 			{
 				
 				// A colour whose load throws falls back to the fixed RGB value in its catch block.
-				settings.descendencyColors[0] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR1);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex0] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR1);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.descendencyColors[0] = Color.FromArgb(104, 131, 255);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex0] = Color.FromArgb(104, 131, 255);
 			}
-			WriteToLogFile(String.Format("settings.descendencyColors[0] = {0}" ,this.settings.descendencyColors[0]));
+			WriteToLogFile(String.Format("settings.descendencyColors[0] = {0}" ,this.settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex0]));
 
 
 			try
 			{
-				settings.descendencyColors[1] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR2);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex1] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR2);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.descendencyColors[1] = Color.FromArgb(255, 182, 147);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex1] = Color.FromArgb(255, 182, 147);
 			}
-			WriteToLogFile(String.Format("settings.descendencyColors[1] = {0}" ,this.settings.descendencyColors[1]));
-
-
-			try
-			{
-				
-				settings.descendencyColors[2] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR3);
-			}
-			catch (Exception e)
-			{
-				myStr = e.Message;
-				settings.descendencyColors[2] = Color.FromArgb(160, 160, 160);
-			}
-			WriteToLogFile(String.Format("settings.descendencyColors[2] {0}" ,this.settings.descendencyColors[2]));
+			WriteToLogFile(String.Format("settings.descendencyColors[1] = {0}" ,this.settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex1]));
 
 
 			try
 			{
 				
-				settings.descendencyColors[3] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR4);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex2] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR3);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.descendencyColors[3] = Color.FromArgb(174, 255, 255);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex2] = Color.FromArgb(160, 160, 160);
 			}
-			WriteToLogFile(String.Format("settings.descendencyColors[3] {0}" ,this.settings.descendencyColors[3]));
+			WriteToLogFile(String.Format("settings.descendencyColors[2] {0}" ,this.settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex2]));
+
+
+			try
+			{
+				
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex3] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR4);
+			}
+			catch (Exception e)
+			{
+				myStr = e.Message;
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex3] = Color.FromArgb(174, 255, 255);
+			}
+			WriteToLogFile(String.Format("settings.descendencyColors[3] {0}" ,this.settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex3]));
 
 			
 			try
 			{
-				settings.descendencyColors[4] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR5);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex4] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR5);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.descendencyColors[4] = Color.FromArgb(187, 153, 185);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex4] = Color.FromArgb(187, 153, 185);
 			}
-			WriteToLogFile(String.Format("settings.descendencyColors[4] = {0}" ,this.settings.descendencyColors[4]));
+			WriteToLogFile(String.Format("settings.descendencyColors[4] = {0}" ,this.settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex4]));
 
 
 			try
 			{
-				settings.descendencyColors[5] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR6);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex5] = LoadColorFromRegistry(Resource1.RESOURCE_DESC_COLOR6);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.descendencyColors[5] = Color.FromArgb(130, 176, 138);
+				settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex5] = Color.FromArgb(130, 176, 138);
 			}
-			WriteToLogFile(String.Format("settings.descendencyColors[5] = {0}" ,this.settings.descendencyColors[5]));
+			WriteToLogFile(String.Format("settings.descendencyColors[5] = {0}" ,this.settings.descendencyColors[(int)EnumSharedDataType.enumDescendencyIndex5]));
 
 			try
 			{
-				settings.FamilyColors[0] = LoadColorFromRegistry(Resource1.Resource_color_family1);
+				settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex0] = LoadColorFromRegistry(Resource1.Resource_color_family1);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.FamilyColors[0] = Color.FromArgb(255, 0, 0);
+				settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex0] = Color.FromArgb(255, 0, 0);
 			}
-			WriteToLogFile(String.Format("settings.FamilyColors[0] = {0}" ,this.settings.FamilyColors[0]));
+			WriteToLogFile(String.Format("settings.FamilyColors[0] = {0}" ,this.settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex0]));
 
 			
 			try
 			{
-				settings.FamilyColors[1] = LoadColorFromRegistry(Resource1.Resource_color_family2);
+				settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex1] = LoadColorFromRegistry(Resource1.Resource_color_family2);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.FamilyColors[1] = Color.FromArgb(255, 128, 0);
+				settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex1] = Color.FromArgb(255, 128, 0);
 			}
-			WriteToLogFile(String.Format("settings.FamilyColors[1] = {0}" ,this.settings.FamilyColors[1]));
+			WriteToLogFile(String.Format("settings.FamilyColors[1] = {0}" ,this.settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex1]));
 			try
 			{
 				
-				settings.FamilyColors[2] = LoadColorFromRegistry(Resource1.Resource_color_family3);
+				settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex2] = LoadColorFromRegistry(Resource1.Resource_color_family3);
 			}
 			catch (Exception e)
 			{
 				myStr = e.Message;
-				settings.FamilyColors[2] = Color.FromArgb(128, 0, 0);
+				settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex2] = Color.FromArgb(128, 0, 0);
 			}
-			WriteToLogFile(String.Format("settings.FamilyColors[2] = {0}" ,this.settings.FamilyColors[2]));
+			WriteToLogFile(String.Format("settings.FamilyColors[2] = {0}" ,this.settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex2]));
 
 			// The family colours are written back at once, so a fallback colour is stored and read
 			// back the same way on the next start.
-			SaveColorInRegistry(settings.FamilyColors[0], Resource1.Resource_color_family1);
-			SaveColorInRegistry(settings.FamilyColors[1], Resource1.Resource_color_family2);
-			SaveColorInRegistry(settings.FamilyColors[2], Resource1.Resource_color_family3);
+			SaveColorInRegistry(settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex0], Resource1.Resource_color_family1);
+			SaveColorInRegistry(settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex1], Resource1.Resource_color_family2);
+			SaveColorInRegistry(settings.FamilyColors[(int)EnumSharedDataType.enumFamiliesIndex2], Resource1.Resource_color_family3);
 
 
 			try
 			{
-				settings.dontUseFamilyColors = Convert.ToBoolean(myKey.GetValue(Resource1.Resource_color_dontusefamilycolors));
+				settings.dontUseFamilyColors = Convert.ToBoolean(rootKey.GetValue(Resource1.Resource_color_dontusefamilycolors));
 			}
 			catch (Exception e)
 			{
@@ -1237,9 +1234,9 @@ namespace NORLADOR
 				settings.dontUseFamilyColors = false;
 			}
 			WriteToLogFile(String.Format("settings.dontUseFamilyColors = {0}" ,settings.dontUseFamilyColors));
-			myKey.Close();
-			myKey2.Close();
-			myKey3.Close();
+			rootKey.Close();
+			notesKey.Close();
+			titlesKey.Close();
 		}
 		catch(Exception e)
 		{
@@ -1255,7 +1252,7 @@ namespace NORLADOR
 		WriteToLogFile("Registry Loaded");
 		WriteToLogFile("");
 		return(true);
-	} // end RegRead
+	} // end ReadRegistry
 		
 	}
 }

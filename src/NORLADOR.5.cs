@@ -47,10 +47,9 @@ namespace NORLADOR
 			return false;
 		}
 
-		public bool SaveColorInRegistry(System.Drawing.Color theColor, string theKey)
+		public bool SaveColorInRegistry(System.Drawing.Color theColor, string valueName)
 		{
 			RegistryKey theBaseKey, theAppKey;
-			string theAppKeyValue;
 			try
 			{
 				theBaseKey = Registry.CurrentUser;
@@ -58,8 +57,7 @@ namespace NORLADOR
 				if (theAppKey == null) theAppKey = theBaseKey.CreateSubKey(Resource1.Resource_registrySubKey);
 				// Stored as six uppercase hex digits, red then green then blue, with alpha
 				// dropped; RGB 255,128,0 becomes "FF8000".
-				theAppKeyValue = string.Format("{0,2:X2}{1,2:X2}{2,2:X2}", theColor.R, theColor.G, theColor.B);
-				theAppKey.SetValue(theKey, theAppKeyValue);
+				theAppKey.SetValue(valueName, string.Format("{0,2:X2}{1,2:X2}{2,2:X2}", theColor.R, theColor.G, theColor.B));
 				return true;
 			}
 			catch (Exception e)
@@ -69,7 +67,7 @@ namespace NORLADOR
 			return false;
 		}
 
-		public System.Drawing.Color LoadColorFromRegistry(string registryKeyName)
+		public System.Drawing.Color LoadColorFromRegistry(string valueName)
 		{
 			System.Drawing.Color theColor = new System.Drawing.Color();
 			string theAppKeyValue = "";
@@ -78,7 +76,7 @@ namespace NORLADOR
 			theAppKey = theBaseKey.OpenSubKey(Resource1.Resource_registrySubKey, true);
 			if (theAppKey == null) theAppKey = theBaseKey.CreateSubKey(Resource1.Resource_registrySubKey);
 			// This method has no try block, so a missing value makes ToString throw to the caller.
-			theAppKeyValue = theAppKey.GetValue(registryKeyName).ToString();
+			theAppKeyValue = theAppKey.GetValue(valueName).ToString();
 			// Any value not exactly six characters long leaves the default empty Color in place.
 			if (theAppKeyValue.Length == 6)
 			{
@@ -100,8 +98,7 @@ namespace NORLADOR
 				// Opened in append mode and closed after each line, so entries from earlier runs
 				// stay in the file.
 				System.IO.StreamWriter logWriter = new System.IO.StreamWriter(logFileName, true);
-				System.DateTime myTime = System.DateTime.Now;
-				logWriter.WriteLine(myTime.ToString() + " --- " + theString);
+				logWriter.WriteLine(System.DateTime.Now.ToString() + " --- " + theString);
 				logWriter.Close();
 			}
 		}

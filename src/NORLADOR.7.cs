@@ -38,25 +38,23 @@ namespace NORLADOR
         /// Throttles refreshes for the caller's running counter. Up to a count of 100 it repaints
         /// every 10th call, then only every 100th, so long loops do not spend their time redrawing.
         /// </summary>
-        public void UpdateStatusBar(ref int dummyCounter) 
+        public void UpdateStatusBar(ref int runningCount) 
         {
             // The counter is compared before it is incremented, so the value 100 is still handled
             // here and repaints because 100 % 10 is 0.
-            if (dummyCounter++ < 100)
+            if (runningCount++ < 100)
             {
-                if (dummyCounter % 10 == 0)
+                if (runningCount % 10 == 0)
                 {
-                    string temp = string.Format(LoadDialogLanguageString(2320), totalFamiliesInGEDCOMFile, totalLevel0Notes, totalIndividualsInGEDCOMFile);
-                    UpdateStatusBar(2, temp);
+                    UpdateStatusBar(2, string.Format(LoadDialogLanguageString(2320), totalFamiliesInGEDCOMFile, totalLevel0Notes, totalIndividualsInGEDCOMFile));
                 }
             }
             else 
             {
                 // From here the repaints happen at counts 200, 300 and so on.
-                if (dummyCounter % 100 == 0)
+                if (runningCount % 100 == 0)
                 {
-                    string temp = string.Format( LoadDialogLanguageString(2320), totalFamiliesInGEDCOMFile, totalLevel0Notes,totalIndividualsInGEDCOMFile );
-                    UpdateStatusBar(2, temp);
+                    UpdateStatusBar(2, string.Format( LoadDialogLanguageString(2320), totalFamiliesInGEDCOMFile, totalLevel0Notes,totalIndividualsInGEDCOMFile ));
                 }
             }
         }
@@ -125,9 +123,7 @@ namespace NORLADOR
                 // Bit 4 of debugFlags turns on status bar logging.
                 if ((debugFlags & 4) > 0)
                 {
-                    string formatString = "Status Bar = {0}  {1}  {2} {3} ";
-                    string theString = string.Format(formatString, adjustForCurrentLanguage, statusPercent, _statusBar.Value, statusMessage);
-                    WriteToLogFile(theString);
+                    WriteToLogFile(string.Format("Status Bar = {0}  {1}  {2} {3} ", adjustForCurrentLanguage, statusPercent, _statusBar.Value, statusMessage));
                 }
             }
         }
@@ -196,7 +192,7 @@ namespace NORLADOR
             /// The array has 14 slots, but the constructor sets only 0 through 11. Slots 12 and 13
             /// keep the default of false.
             /// </summary>
-            public bool[] createNoatesPages = new bool[14];
+            public bool[] createNoatesPages = new bool[(int)EnumSharedDataType.enumEntriesInLanguageArray];
             /// <summary>
             /// There are six descendancy colours and three family colours. Code that indexes these
             /// arrays must stay within those lengths.
@@ -218,7 +214,7 @@ namespace NORLADOR
 
             public Settings()
             {
-                // By default only the first note type gets its own pages.
+                // By default only the English pages get notes pages.
                 createNoatesPages[0] = true;
                 createNoatesPages[1] = false;
                 createNoatesPages[2] = false;

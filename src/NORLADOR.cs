@@ -52,13 +52,13 @@ namespace NORLADOR
         /// <summary>
         /// Sized 14 to match the per-language tables.
         /// </summary>
-        public CustomizePagesSettings[] customizePageSettings = new CustomizePagesSettings[14];
+        public CustomizePagesSettings[] customizePageSettings = new CustomizePagesSettings[(int)EnumSharedDataType.enumEntriesInLanguageArray];
         public privacy privacySettings = new privacy();
         /// <summary>
         /// GetNoteDescription scans a fixed 130 entries and IsIncludedNote indexes this array
         /// directly, so its size must stay in step with both.
         /// </summary>
-        public includeNotes_s[] notesArray = new includeNotes_s[130];
+        public includeNotes_s[] notesArray = new includeNotes_s[(int)EnumSharedDataType.enumEntriesInTokenArray];
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.TextBox _textBoxOtherExtention;
         private System.Windows.Forms.RadioButton _radioButtonOther;
@@ -132,7 +132,7 @@ namespace NORLADOR
         /// <summary>
         /// Indexed the same way as createLanguageRegistryName.
         /// </summary>
-        public bool[] createLanguagePages = new bool[14];
+        public bool[] createLanguagePages = new bool[(int)EnumSharedDataType.enumEntriesInLanguageArray];
         public string[] createLanguageRegistryName =
         {
             "Create English Pages",
@@ -285,7 +285,7 @@ namespace NORLADOR
             resources.ApplyResources(this._buttonClose, "_buttonClose");
             this._buttonClose.Name = "_buttonClose";
             this._buttonClose.UseVisualStyleBackColor = true;
-            this._buttonClose.Click += new System.EventHandler(this.On_buttonClose_Click);
+            this._buttonClose.Click += new System.EventHandler(this._buttonClose_Click);
             // 
             // _labelStatus
             // 
@@ -522,7 +522,7 @@ namespace NORLADOR
         /// </summary>
         public String GetNoteDescription(String theToken)
         {
-            for (int i = 0; i < 130; i++)
+            for (int i = 0; i < (int)EnumSharedDataType.enumEntriesInTokenArray; i++)
                 if (notesArray[i].theTag == theToken)
                     return notesArray[i].theDescription;
 
@@ -701,8 +701,8 @@ namespace NORLADOR
                 }
 
                 // The base page names typed in the window are used and saved like the others.
-                basePageNamesForLanguages[0] = _englishTextBox.Text;
-                basePageNamesForLanguages[1] = _frenchTextBox.Text;
+                basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageEnglish] = _englishTextBox.Text;
+                basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageFrench] = _frenchTextBox.Text;
 
                 // Settings must be written before the worker starts; if saving fails nothing is
                 // generated.
@@ -761,10 +761,10 @@ namespace NORLADOR
         /// Settings are saved on every close through this button, whether or not a dialog changed
         /// them.
         /// </summary>
-        private void On_buttonClose_Click(object sender, EventArgs e)
+        private void _buttonClose_Click(object sender, EventArgs e)
         {
-            basePageNamesForLanguages[0] = _englishTextBox.Text;
-            basePageNamesForLanguages[1] = _frenchTextBox.Text;
+            basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageEnglish] = _englishTextBox.Text;
+            basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageFrench] = _frenchTextBox.Text;
             SaveSettingInRegistry();
             Close();
         }
