@@ -30,8 +30,7 @@ namespace NORLADOR
             this.Text = NORLADOR.LoadDialogLanguageString(2287);
 
             // String 2288 holds a {0} slot that receives the option name from string 2290.
-            string logString = String.Format(NORLADOR.LoadDialogLanguageString(2288), NORLADOR.LoadDialogLanguageString(2290));
-            _labelExplanation.Text = logString;
+            _labelExplanation.Text = String.Format(NORLADOR.LoadDialogLanguageString(2288), NORLADOR.LoadDialogLanguageString(2290));
 
             // Fill the dialog fields with the settings information
             _textBoxGEDCOMID.Text = parentDialog.settings.gedcomID;

@@ -28,7 +28,7 @@ namespace NORLADOR
 			_textBoxTitle.Text=parentDialog.basePageTitle[currentLanguage];
 		}
 
-		private void _buttonSave_Click_1(object sender, System.EventArgs e)
+		private void _buttonSave_Click(object sender, System.EventArgs e)
 		{
 			// Only the current language's title changes. The other languages keep theirs.
 			parentDialog.basePageTitle[currentLanguage]=_textBoxTitle.Text;
@@ -88,7 +88,7 @@ namespace NORLADOR
 			this._buttonSave.TabIndex = 87;
 			this._buttonSave.Text = "Save";
 			this._buttonSave.UseVisualStyleBackColor = true;
-			this._buttonSave.Click += new System.EventHandler(this._buttonSave_Click_1);
+			this._buttonSave.Click += new System.EventHandler(this._buttonSave_Click);
 			// 
 			// _buttonCancel
 			// 

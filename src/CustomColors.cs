@@ -83,8 +83,8 @@ namespace NORLADOR
         /// </summary>
         private void button_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.ColorDialog colorDialog1 = new System.Windows.Forms.ColorDialog();
-            System.Windows.Forms.DialogResult result = colorDialog1.ShowDialog();
+            System.Windows.Forms.ColorDialog colorDialog = new System.Windows.Forms.ColorDialog();
+            System.Windows.Forms.DialogResult result = colorDialog.ShowDialog();
             System.Drawing.Color theColor;
 
             string theString = "";
@@ -95,15 +95,15 @@ namespace NORLADOR
                 int R, G;
                 int B = 0;
 
-                R = colorDialog1.Color.R;
-                G = colorDialog1.Color.G;
-                B = colorDialog1.Color.B;
+                R = colorDialog.Color.R;
+                G = colorDialog.Color.G;
+                B = colorDialog.Color.B;
                 // Uses the same hex layout as the constructor, so a picked colour reads like a
                 // loaded one.
-                string Name = string.Format("{0,2:X2}{1,2:X2}{2,2:X2}", R, G, B);
+                string hexText = string.Format("{0,2:X2}{1,2:X2}{2,2:X2}", R, G, B);
 
-                theColor = colorDialog1.Color;
-                theString = Name;
+                theColor = colorDialog.Color;
+                theString = hexText;
 
                 if (sender == _button1)
                 {

@@ -42,9 +42,9 @@ namespace NORLADOR
 				_checkBoxShowDebugButton.Checked = true;
             if ((parentDialog.debugFlags & 32) > 0)
                 checkBoxShowBetaLanguages.Checked = true;
-			// Still needed here: an unchecked log-file box raises no CheckedChanged, so the two
+			// Called here because an unchecked log-file box raises no CheckedChanged, so the two
 			// log options would otherwise stay enabled.
-			EnableButtons();
+			EnableLogOptions();
 		}
 
 		private void _buttonCancel_Click(object sender, EventArgs e)
@@ -75,10 +75,10 @@ namespace NORLADOR
 
 		private void _checkBoxCreateLogFile_CheckedChanged(object sender, EventArgs e)
 		{
-			EnableButtons();
+			EnableLogOptions();
 		}
 
-		private void EnableButtons()
+		private void EnableLogOptions()
 		{
 			// A disabled box keeps its check, and Save still counts it.
 			_checkBoxLogStatusBar.Enabled = _checkBoxCreateLogFile.Checked;

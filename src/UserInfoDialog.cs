@@ -67,7 +67,7 @@ namespace NORLADOR
 
 		}
 
-		private void textBox10_TextChanged(object sender, System.EventArgs e)
+		private void _textBoxHomepage5_TextChanged(object sender, System.EventArgs e)
 		{
 
 		}
@@ -268,7 +268,7 @@ namespace NORLADOR
 			this._textBoxHomepage5.Name = "_textBoxHomepage5";
 			this._textBoxHomepage5.Size = new System.Drawing.Size(436, 22);
 			this._textBoxHomepage5.TabIndex = 10;
-			this._textBoxHomepage5.TextChanged += new System.EventHandler(this.textBox10_TextChanged);
+			this._textBoxHomepage5.TextChanged += new System.EventHandler(this._textBoxHomepage5_TextChanged);
 			// 
 			// _groupBoxHomepage
 			// 

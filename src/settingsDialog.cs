@@ -306,7 +306,7 @@ namespace NORLADOR
             this._checkBoxShowGEDCOMIDs.TabIndex = 20;
             this._checkBoxShowGEDCOMIDs.Text = "Show GEDCOM IDs on HTML pages";
             this._checkBoxShowGEDCOMIDs.UseVisualStyleBackColor = true;
-            this._checkBoxShowGEDCOMIDs.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this._checkBoxShowGEDCOMIDs.CheckedChanged += new System.EventHandler(this._checkBoxShowGEDCOMIDs_CheckedChanged);
             // 
             // _buttonSelectIndividual
             // 
@@ -409,7 +409,7 @@ namespace NORLADOR
             this._buttonBrowseForCSSFile.TabIndex = 0;
             this._buttonBrowseForCSSFile.Text = "Browse";
             this._buttonBrowseForCSSFile.UseVisualStyleBackColor = true;
-            this._buttonBrowseForCSSFile.Click += new System.EventHandler(this.button1_Click);
+            this._buttonBrowseForCSSFile.Click += new System.EventHandler(this._buttonBrowseForCSSFile_Click);
             // 
             // settingsDialog
             // 
@@ -508,8 +508,7 @@ namespace NORLADOR
                 _radioButtonLastName.Checked = true;
             else
                 _radioButtonFirstName.Checked = true;
-            object sender=null; System.EventArgs e=null;
-            _checkBoxCustomerBackground_CheckedChanged(sender, e);
+            _checkBoxCustomerBackground_CheckedChanged(null, null);
         }
 
         private void _checkBoxCustomerBackground_CheckedChanged(object sender, System.EventArgs e)
@@ -578,7 +577,7 @@ namespace NORLADOR
             userInfoDialog.ShowDialog();
         }
 
-        private void checkBox2_CheckedChanged(object sender, System.EventArgs e)
+        private void _checkBoxShowGEDCOMIDs_CheckedChanged(object sender, System.EventArgs e)
         {
 
         }
@@ -595,7 +594,7 @@ namespace NORLADOR
             aDialog.ShowDialog();
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void _buttonBrowseForCSSFile_Click(object sender, System.EventArgs e)
         {
             OpenFileDialog fileDialog = new OpenFileDialog();
             fileDialog.Filter = "Web Image Files (*.css)|*.css;|All files (*.*)|*.*";
