@@ -356,7 +356,7 @@ namespace NORLADOR
 			this._buttonSave.TabIndex = 62;
 			this._buttonSave.Text = "Save";
 			this._buttonSave.UseVisualStyleBackColor = true;
-			this._buttonSave.Click += new System.EventHandler(this._buttonClose_Click);
+			this._buttonSave.Click += new System.EventHandler(this._buttonSave_Click);
 			// 
 			// _buttonCancel
 			// 
@@ -441,7 +441,7 @@ namespace NORLADOR
 			this._CanadianButton1.TabIndex = 72;
 			this._CanadianButton1.Text = "Title";
 			this._CanadianButton1.UseVisualStyleBackColor = true;
-			this._CanadianButton1.Click += new System.EventHandler(this._CanadianButton1_Click_1);
+			this._CanadianButton1.Click += new System.EventHandler(this._CanadianButton1_Click);
 			// 
 			// _CanadianTextBox
 			// 

@@ -63,33 +63,33 @@ namespace NORLADOR {
 		   
 		   
 		  // Copy values from parent dialog
-		  _germanCheckBox.Checked =       parentDialog.createLanguagePages[2];
+		  _germanCheckBox.Checked =       parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageGerman];
 		  // Each language uses one fixed index, shared by createLanguagePages,
 		  // basePageNamesForLanguages, nameArray and the BasePageTitleDialog argument. Changing a
 		  // row's index here means changing it in all of those places.
-		  _germanTextBox.Text =           parentDialog.basePageNamesForLanguages[2];
-		  _dutchCheckBox.Checked =        parentDialog.createLanguagePages[3];
-		  _dutchTextBox.Text =            parentDialog.basePageNamesForLanguages[3];
-		  _spanishCheckBox.Checked =      parentDialog.createLanguagePages[4];
-		  _spanishTextBox.Text =          parentDialog.basePageNamesForLanguages[4];
-		  _danishCheckBox.Checked =       parentDialog.createLanguagePages[5];
-		  _danishTextBox.Text =           parentDialog.basePageNamesForLanguages[5];
-		  _norwegianCheckBox.Checked =    parentDialog.createLanguagePages[6];
-		  _norwegianTextBox.Text =        parentDialog.basePageNamesForLanguages[6];
-		  _italianCheckBox.Checked =      parentDialog.createLanguagePages[7];
-		  _italianTextBox.Text =          parentDialog.basePageNamesForLanguages[7];
-		  _portuguesCheckBox.Checked =    parentDialog.createLanguagePages[8];
-		  _portuguesTextBox.Text =        parentDialog.basePageNamesForLanguages[8];
-		  _polishCheckBox.Checked =       parentDialog.createLanguagePages[9];
-		  _polishTextBox.Text =           parentDialog.basePageNamesForLanguages[9];
-          _slovenianCheckBox.Checked =    parentDialog.createLanguagePages[10];
-		  _slovenianTextBox.Text =        parentDialog.basePageNamesForLanguages[10];
-          _AfrikaansCheckBox.Checked =    parentDialog.createLanguagePages[11];
-          _AfrikaansTextBox.Text =        parentDialog.basePageNamesForLanguages[11];
-          _SwedishCheckBox.Checked =      parentDialog.createLanguagePages[12];
-          _SwedishTextBox.Text =          parentDialog.basePageNamesForLanguages[12];
-          _CanadianCheckBox.Checked =     parentDialog.createLanguagePages[13];
-          _CanadianTextBox.Text =         parentDialog.basePageNamesForLanguages[13];
+		  _germanTextBox.Text =           parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageGerman];
+		  _dutchCheckBox.Checked =        parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageDutch];
+		  _dutchTextBox.Text =            parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageDutch];
+		  _spanishCheckBox.Checked =      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageSpanish];
+		  _spanishTextBox.Text =          parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageSpanish];
+		  _danishCheckBox.Checked =       parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageDanish];
+		  _danishTextBox.Text =           parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageDanish];
+		  _norwegianCheckBox.Checked =    parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageNorwegian];
+		  _norwegianTextBox.Text =        parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageNorwegian];
+		  _italianCheckBox.Checked =      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageItalian];
+		  _italianTextBox.Text =          parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageItalian];
+		  _portuguesCheckBox.Checked =    parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguagePortuguese];
+		  _portuguesTextBox.Text =        parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguagePortuguese];
+		  _polishCheckBox.Checked =       parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguagePolish];
+		  _polishTextBox.Text =           parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguagePolish];
+          _slovenianCheckBox.Checked =    parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageSlovenian];
+		  _slovenianTextBox.Text =        parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageSlovenian];
+          _AfrikaansCheckBox.Checked =    parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageAfrikaans];
+          _AfrikaansTextBox.Text =        parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageAfrikaans];
+          _SwedishCheckBox.Checked =      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageSwedish];
+          _SwedishTextBox.Text =          parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageSwedish];
+          _CanadianCheckBox.Checked =     parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageCanadian];
+          _CanadianTextBox.Text =         parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageCanadian];
 
           // Enable or disable Buttons and text boxes as needed
           _germanCheckBox_CheckedChanged(null, null);
@@ -122,51 +122,51 @@ namespace NORLADOR {
 
 	   // ------------------------------------------------------------------
 
-	   // Button event handler in C#
-    private void _buttonClose_Click(object sender, EventArgs e)
+	   // Button event handler
+    private void _buttonSave_Click(object sender, EventArgs e)
     {
       // Check for errors before saving changes
-      bool[] useLanguage = new Boolean[14];
+      bool[] useLanguage = new Boolean[(int)EnumSharedDataType.enumEntriesInLanguageArray];
 
       // Both arrays are sized 14 so they can be indexed with the same language numbers as the
       // parent's arrays: 2 is German through 13 Canadian.
-      string[] baseName = new string[14];
+      string[] baseName = new string[(int)EnumSharedDataType.enumEntriesInLanguageArray];
 
-      useLanguage[2] = _germanCheckBox.Checked;
-      useLanguage[3] = _dutchCheckBox.Checked;
-      useLanguage[4] = _spanishCheckBox.Checked;
-      useLanguage[5] = _danishCheckBox.Checked;
-      useLanguage[6] = _norwegianCheckBox.Checked;
-      useLanguage[7] = _italianCheckBox.Checked;
-      useLanguage[8] = _portuguesCheckBox.Checked;
-      useLanguage[10] = _slovenianCheckBox.Checked;
-      useLanguage[9] = _polishCheckBox.Checked;
-      useLanguage[11] = _AfrikaansCheckBox.Checked;
-      useLanguage[12] = _SwedishCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageGerman] = _germanCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageDutch] = _dutchCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageSpanish] = _spanishCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageDanish] = _danishCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageNorwegian] = _norwegianCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageItalian] = _italianCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguagePortuguese] = _portuguesCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageSlovenian] = _slovenianCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguagePolish] = _polishCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageAfrikaans] = _AfrikaansCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageSwedish] = _SwedishCheckBox.Checked;
       // This is still read while the Canadian row is hidden. A checked value loaded from the
       // parent therefore still takes part in the duplicate test and is saved back.
-      useLanguage[13] = _CanadianCheckBox.Checked;
+      useLanguage[(int)EnumSharedDataType.enumIndexLanguageCanadian] = _CanadianCheckBox.Checked;
 
-      baseName[2] = _germanTextBox.Text;
-      baseName[3] = _dutchTextBox.Text;
-      baseName[4] = _spanishTextBox.Text;
-      baseName[5] = _danishTextBox.Text;
-      baseName[6] = _norwegianTextBox.Text;
-      baseName[7] = _italianTextBox.Text;
-      baseName[8] = _portuguesTextBox.Text;
-      baseName[9] = _polishTextBox.Text;
-      baseName[10] = _slovenianTextBox.Text;
-      baseName[11] = _AfrikaansTextBox.Text;
-      baseName[12] = _SwedishTextBox.Text;
-      baseName[13] = _CanadianTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageGerman] = _germanTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageDutch] = _dutchTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageSpanish] = _spanishTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageDanish] = _danishTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageNorwegian] = _norwegianTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageItalian] = _italianTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguagePortuguese] = _portuguesTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguagePolish] = _polishTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageSlovenian] = _slovenianTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageAfrikaans] = _AfrikaansTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageSwedish] = _SwedishTextBox.Text;
+      baseName[(int)EnumSharedDataType.enumIndexLanguageCanadian] = _CanadianTextBox.Text;
 
       bool haveError = false;
       string errorString = "";
       // Every pair of indices is visited once with the inner index above the outer one. For 14
       // slots that makes 14 × 13 / 2 = 91 comparisons. Slots 0 and 1 are never set here, so they
       // stay false and never match.
-      for (int outerLoopInt = 0; outerLoopInt < 14; outerLoopInt++) {
-        for (int innerLoopInt = outerLoopInt + 1; innerLoopInt < 14; innerLoopInt++) {
+      for (int outerLoopInt = 0; outerLoopInt < (int)EnumSharedDataType.enumEntriesInLanguageArray; outerLoopInt++) {
+        for (int innerLoopInt = outerLoopInt + 1; innerLoopInt < (int)EnumSharedDataType.enumEntriesInLanguageArray; innerLoopInt++) {
           if (useLanguage[outerLoopInt] && useLanguage[innerLoopInt]) {
 
             // Names are compared as exact, case-sensitive strings. "Home" and "home" pass, but two
@@ -194,30 +194,30 @@ namespace NORLADOR {
         return;
       }
       // No errors so save the changes
-      parentDialog.createLanguagePages[2] = _germanCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[2] = _germanTextBox.Text;
-      parentDialog.createLanguagePages[3] = _dutchCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[3] = _dutchTextBox.Text;
-      parentDialog.createLanguagePages[4] = _spanishCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[4] = _spanishTextBox.Text;
-      parentDialog.createLanguagePages[5] = _danishCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[5] = _danishTextBox.Text;
-      parentDialog.createLanguagePages[6] = _norwegianCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[6] = _norwegianTextBox.Text;
-      parentDialog.createLanguagePages[7] = _italianCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[7] = _italianTextBox.Text;
-      parentDialog.createLanguagePages[8] = _portuguesCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[8] = _portuguesTextBox.Text;
-      parentDialog.createLanguagePages[9] = _polishCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[9] = _polishTextBox.Text;
-      parentDialog.createLanguagePages[10] = _slovenianCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[10] = _slovenianTextBox.Text;
-      parentDialog.createLanguagePages[11] = _AfrikaansCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[11] = _AfrikaansTextBox.Text;
-      parentDialog.createLanguagePages[12] = _SwedishCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[12] = _SwedishTextBox.Text;
-      parentDialog.createLanguagePages[13] = _CanadianCheckBox.Checked;
-      parentDialog.basePageNamesForLanguages[13] = _CanadianTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageGerman] = _germanCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageGerman] = _germanTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageDutch] = _dutchCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageDutch] = _dutchTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageSpanish] = _spanishCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageSpanish] = _spanishTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageDanish] = _danishCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageDanish] = _danishTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageNorwegian] = _norwegianCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageNorwegian] = _norwegianTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageItalian] = _italianCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageItalian] = _italianTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguagePortuguese] = _portuguesCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguagePortuguese] = _portuguesTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguagePolish] = _polishCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguagePolish] = _polishTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageSlovenian] = _slovenianCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageSlovenian] = _slovenianTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageAfrikaans] = _AfrikaansCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageAfrikaans] = _AfrikaansTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageSwedish] = _SwedishCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageSwedish] = _SwedishTextBox.Text;
+      parentDialog.createLanguagePages[(int)EnumSharedDataType.enumIndexLanguageCanadian] = _CanadianCheckBox.Checked;
+      parentDialog.basePageNamesForLanguages[(int)EnumSharedDataType.enumIndexLanguageCanadian] = _CanadianTextBox.Text;
 
       // Reached only when no two checked languages share a page name.
       Close();
@@ -226,7 +226,7 @@ namespace NORLADOR {
     }
     // -----------------------------------------------------
 
-    // German check box event handler in C#
+    // German check box event handler
     private void _germanCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   // Box and Title button are enabled only while the language is checked. Every language
 		   // handler below follows the same rule.
@@ -236,7 +236,7 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Dutch check box event handler in C#
+	   // Dutch check box event handler
 	   private void _dutchCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _dutchTextBox.Enabled =     _dutchCheckBox.Checked;
 		   _dutchButton.Enabled =    _dutchCheckBox.Checked;
@@ -244,7 +244,7 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Spanish check box event handler in C#
+	   // Spanish check box event handler
 	   private void _spanishCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _spanishButton.Enabled =    _spanishCheckBox.Checked;
 		   _spanishTextBox.Enabled =     _spanishCheckBox.Checked;
@@ -252,7 +252,7 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Danish check box event handler in C#
+	   // Danish check box event handler
 	   private void _danishCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _danishButton.Enabled =    _danishCheckBox.Checked;
 		   _danishTextBox.Enabled =     _danishCheckBox.Checked;
@@ -260,7 +260,7 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Norwegian check box event handler in C#
+	   // Norwegian check box event handler
 	   private void _norwegianCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _norwegianButton.Enabled =    _norwegianCheckBox.Checked;
 		   _norwegianTextBox.Enabled =     _norwegianCheckBox.Checked;
@@ -268,7 +268,7 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Italian check box event handler in C#
+	   // Italian check box event handler
 	   private void _italianCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _italianButton.Enabled =    _italianCheckBox.Checked;
 		   _italianTextBox.Enabled =     _italianCheckBox.Checked;
@@ -276,7 +276,7 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Portuguese check box event handler in C#
+	   // Portuguese check box event handler
 	   private void _portuguesCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _portuguesButton.Enabled =    _portuguesCheckBox.Checked;
 		   _portuguesTextBox.Enabled =     _portuguesCheckBox.Checked;
@@ -284,14 +284,14 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Polish check box event handler in C#
+	   // Polish check box event handler
 	   private void _polishCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _polishButton.Enabled =    _polishCheckBox.Checked;
 		   _polishTextBox.Enabled =     _polishCheckBox.Checked;
 	   }
 	   // ------------------------------------------------------------------
 	   
-	   // Slovene check box event handler in C#
+	   // Slovene check box event handler
 	   private void _slovenianCheckBox_CheckedChanged(object sender, EventArgs e) {
 		   _slovenianButton.Enabled =    _slovenianCheckBox.Checked;
 		   _slovenianTextBox.Enabled =     _slovenianCheckBox.Checked;
@@ -299,7 +299,7 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _buttonCancel_Click(object sender, EventArgs e) {
 		   // Nothing from this dialog's controls is written to the parent on this path.
 		   Close();
@@ -308,116 +308,116 @@ namespace NORLADOR {
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _englishButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 0);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageEnglish);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _frenchButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 1);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageFrench);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _germanButton_Click(object sender, EventArgs e) {
            // The second argument is the language index. It must match the index this row uses in
            // the parent's arrays, or the wrong language's titles are edited. The buttons below are
            // not in index order, so check each one against its own row.
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 2);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageGerman);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _spanishButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 4);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageSpanish);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _norwegianButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 6);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageNorwegian);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _portuguesButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 8);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguagePortuguese);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _polishButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 9);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguagePolish);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _slovenianButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 10);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageSlovenian);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _italianButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 7);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageItalian);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _danishButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 5);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageDanish);
 		   bpd.ShowDialog();
 		   return;
 	   }
 	   // ------------------------------------------------------------------
 
 
-	   // Button event handler in C#
+	   // Button event handler
 	   private void _dutchButton_Click(object sender, EventArgs e) {
-           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 3);
+           BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageDutch);
 		   bpd.ShowDialog();
 		   return;
 	   }
 
-        // Button event handler in C#
+        // Button event handler
         private void _AfrikaansButton1_Click(object sender, EventArgs e) {
-            BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 11);
+            BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageAfrikaans);
             bpd.ShowDialog();
             return;
         }
 
         // ------------------------------------------------------------------
 
-        // Afrikaans check box event handler in C#
+        // Afrikaans check box event handler
         private void _AfrikaansCheckBox_CheckedChanged(object sender, EventArgs e) {
             _AfrikaansTextBox.Enabled = _AfrikaansCheckBox.Checked;
             _AfrikaansButton1.Enabled = _AfrikaansCheckBox.Checked;
@@ -427,31 +427,31 @@ namespace NORLADOR {
 
 
 
-        // Button event handler in C#
+        // Button event handler
         private void _SwedishButton1_Click(object sender, EventArgs e) {
-            BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 12);
+            BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageSwedish);
             bpd.ShowDialog();
             return;
         }
         // ------------------------------------------------------------------
 
-        // Swedish check box event handler in C#
+        // Swedish check box event handler
         private void _SwedishCheckBox_CheckedChanged(object sender, EventArgs e) {
             _SwedishTextBox.Enabled = _SwedishCheckBox.Checked;
             _SwedishButton1.Enabled = _SwedishCheckBox.Checked;
         }
         // ------------------------------------------------------------------
 
-        // Canadian check box event handler in C#
+        // Canadian check box event handler
         private void _CanadianCheckBox_CheckedChanged(object sender, EventArgs e) {
             _CanadianTextBox.Enabled = _CanadianCheckBox.Checked;
             _CanadianButton1.Enabled = _CanadianCheckBox.Checked;
         }
         // ------------------------------------------------------------------
 
-        // Button event handler in C#
-        private void _CanadianButton1_Click_1(object sender, EventArgs e) {
-            BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, 13);
+        // Button event handler
+        private void _CanadianButton1_Click(object sender, EventArgs e) {
+            BasePageTitleDialog bpd = new BasePageTitleDialog(parentDialog, (int)EnumSharedDataType.enumIndexLanguageCanadian);
             bpd.ShowDialog();
             return;
         }
