@@ -2,25 +2,25 @@ namespace NORLADOR
 {
     /// <summary>
     /// Numbers shared by the page writers. The language members are the cases of ProducePages:
-    /// whatever its name, each value is the output language index whose string offset
-    /// (value * 1000) its case sets. The TXT members are string-table ids.
+    /// each value is the output language index whose string offset (value * 1000) its case sets.
+    /// The TXT members are string-table ids.
     /// </summary>
     public class GEDCOMConstants
     {
         public const int ENGLISH = 0;
         public const int FRENCH = 1;
-        public const int DUTCH = 2;
-        public const int CZECH = 3;
-        public const int GERMAN = 4;
-        public const int NORWEGIAN = 5;
-        public const int INDONESIAN = 6;
-        public const int FINNISH = 7;
-        public const int ESTONIAN = 8;
-        public const int SLOVAK = 9;
+        public const int GERMAN = 2;
+        public const int DUTCH = 3;
+        public const int SPANISH = 4;
+        public const int DANISH = 5;
+        public const int NORWEGIAN = 6;
+        public const int ITALIAN = 7;
+        public const int PORTUGUESE = 8;
+        public const int POLISH = 9;
         public const int SLOVENIAN = 10;
-        public const int RUSSIAN = 11;
-        public const int LATVIAN = 12;
-        public const int PORTUGESE = 13;
+        public const int AFRIKAANS = 11;
+        public const int SWEDISH = 12;
+        public const int CANADIAN = 13;
 
         // Page kinds, as MakeIndex, MakeSurname and HTMLAlphabet number them.
         public const int DIRECTORY_MAIN = 1;
@@ -30,22 +30,22 @@ namespace NORLADOR
 
         public const int TXT_2345_Doing_index = 2345;
         public const int TXT_2346_Doing_ancestersA = 2346;
-        public const int TXT_2347_Reading_notes = 2347;
+        public const int TXT_2347_Doing_notes = 2347;
         public const int TXT_2348_Doing_surname_lists = 2348;
         public const int TXT_2349_Doing_descendanciesA = 2349;
         public const int TXT_2350_Doing_authorcredit = 2350;
         public const int TXT_2351_Doing_base_page = 2351;
-        public const int TXT_2371_Sorting_output_files = 2371;
+        public const int TXT_2371_Finished_base_page = 2371;
         public const int TXT_2606_DOING_ENGLISH_PAGES = 2606;
         public const int TXT_2607_DOING_FRENCH_PAGES = 2607;
-        public const int TXT_2608_DOING_DUTCH_PAGES = 2608;
-        public const int TXT_2617_DOING_GERMAN_PAGES = 2617;
-        public const int TXT_2618_DOING_CZECH_PAGES = 2618;
-        public const int TXT_2619_DOING_NORWEGIAN_PAGES = 2619;
-        public const int TXT_2625_DOING_INDONESIAN_PAGES = 2625;
-        public const int TXT_2629_DOING_FINNISH_PAGES = 2629;
-        public const int TXT_2632_DOING_ESTONIAN_PAGES = 2632;
-        public const int TXT_2636_DOING_SLOVAK_PAGES = 2636;
+        public const int TXT_2608_DOING_GERMAN_PAGES = 2608;
+        public const int TXT_2617_DOING_SPANISH_PAGES = 2617;
+        public const int TXT_2618_DOING_DUTCH_PAGES = 2618;
+        public const int TXT_2619_DOING_DANISH_PAGES = 2619;
+        public const int TXT_2625_DOING_NORWEGIAN_PAGES = 2625;
+        public const int TXT_2629_DOING_ITALIAN_PAGES = 2629;
+        public const int TXT_2632_DOING_PORTUGUESE_PAGES = 2632;
+        public const int TXT_2636_DOING_POLISH_PAGES = 2636;
         public const int TXT_2641_DOING_SLOVENIAN_PAGES = 2641;
     }
 

@@ -268,16 +268,13 @@ namespace NORLADOR
         /// </summary>
         private string IndiPage(individual_s currentIndividual)
         {
-            string htmlString = "{0}{1}{2}_{3}.{4}#{5}";
-            string result = string.Format(htmlString,
+            return string.Format("{0}{1}{2}_{3}.{4}#{5}",
                                                                  (usingPagePath) ? pagePath : "",
                                                                  parentThread.languagePreface[parentThread.currentOutputLanguage],
                                                                  "f",
                                                                  currentIndividual.Page_index / parentThread.settings.groupsPerPageFamily,
                                                                  parentThread.fileExentionString,
                                                                  currentIndividual.Page_index % parentThread.settings.groupsPerPageFamily);
-
-            return result;
         }
 
 
@@ -295,8 +292,8 @@ namespace NORLADOR
                 individual_s currentIndividual = GetIndividual(i);
                 if (currentIndividual.ChildrenOfFamily.Count > 0)
                 {
-                    string foobar = currentIndividual.ChildrenOfFamily[0].ToString();
-                    family_s currentFamily = GetFamily(foobar);
+                    string familyKey = currentIndividual.ChildrenOfFamily[0].ToString();
+                    family_s currentFamily = GetFamily(familyKey);
 
                     if (currentFamily == null)
                     {
@@ -304,28 +301,28 @@ namespace NORLADOR
                     }
 
 
-                    individual_s parent1 = null;
-                    individual_s parent2 = null;
-                    int newIndex;
-                    int k;
+                    individual_s father = null;
+                    individual_s mother = null;
+                    int husbandPosition;
+                    int parentIndex;
                     if (currentFamily.Husband != null)
                     {
                         // individualList_GEDCOM maps a GEDCOM key to the position that
                         // GetIndividual takes.
-                        newIndex = individualList_GEDCOM.IndexOfKey(currentFamily.Husband);
-                        k = (int)individualList_GEDCOM.GetByIndex(newIndex);
-                        parent1 = GetIndividual(k);
+                        husbandPosition = individualList_GEDCOM.IndexOfKey(currentFamily.Husband);
+                        parentIndex = (int)individualList_GEDCOM.GetByIndex(husbandPosition);
+                        father = GetIndividual(parentIndex);
 
                     }
                     if (currentFamily.Wife != null)
                     {
-                        int newIndex2 = individualList_GEDCOM.IndexOfKey(currentFamily.Wife);
-                        k = (int)individualList_GEDCOM.GetByIndex(newIndex2);
-                        parent2 = GetIndividual(k);
+                        int wifePosition = individualList_GEDCOM.IndexOfKey(currentFamily.Wife);
+                        parentIndex = (int)individualList_GEDCOM.GetByIndex(wifePosition);
+                        mother = GetIndividual(parentIndex);
                     }
                     // The heading appears when either parent exists, even if neither is InUse and
                     // so no parent line follows.
-                    if ((parent1 != null) | (parent2 != null))
+                    if ((father != null) | (mother != null))
                     {
                         string extraIndent = "";
                         // An indent class containing "2" adds one more indent level before the
@@ -334,18 +331,18 @@ namespace NORLADOR
                         t = String.Format("{1}<span class=\"FColor2\"/>{0}:</span>", LoadLanguageString((int)StringFlags.LABEL_reportText_PARENTS), extraIndent);
                         SendToOutputFile(t);
                         SendToOutputFile("<br/>");
-                        if (parent1 != null && parent1.InUse == true)
+                        if (father != null && father.InUse == true)
                         {
                             t = String.Format("<span class=\"{1} FColor2\">{0}:</span> ", LoadLanguageString((int)StringFlags.LABEL_reportText_FATHER), indentClass);
                             SendToOutputFile(t, false);
-                            HTMLIndiLink((int)DirectoryURLs.INDIVIDUALS_URL, parent1, false, true, false, !parentThread.settings.LastNameFirst, 2);
+                            HTMLIndiLink((int)DirectoryURLs.INDIVIDUALS_URL, father, false, true, false, !parentThread.settings.LastNameFirst, 2);
                         }
 
-                        if (parent2 != null && parent2.InUse == true)
+                        if (mother != null && mother.InUse == true)
                         {
                             t = String.Format("<span class=\"{1} FColor2\">{0}:</span> ", LoadLanguageString((int)StringFlags.LABEL_reportText_MOTHER), indentClass);
                             SendToOutputFile(t, false);
-                            HTMLIndiLink((int)DirectoryURLs.INDIVIDUALS_URL, parent2, false, true, false, !parentThread.settings.LastNameFirst, 2);
+                            HTMLIndiLink((int)DirectoryURLs.INDIVIDUALS_URL, mother, false, true, false, !parentThread.settings.LastNameFirst, 2);
                         }
                     }
                 }
@@ -378,15 +375,16 @@ namespace NORLADOR
             }
             string htmlString;
             // For BRANCH with groupPerTopmistPerent the anchor is left out entirely. This
-            // condition must match the ones at 862 and 893 so the tags stay balanced.
+            // condition must match the two below (the ">" and the closing "</a></span>") so the
+            // tags stay balanced.
             if ((directory == (int)DirectoryURLs.BRANCH && !parentThread.settings.groupPerTopmistPerent) || directory != (int)DirectoryURLs.BRANCH)
             {
                 if (includeBookmark)
                 {
-                    string l = WebUtility.HtmlEncode(theIndividual.SurName.ToUpper());
+                    string bookmarkName = WebUtility.HtmlEncode(theIndividual.SurName.ToUpper());
                     // The bookmark name is the HTML-encoded upper-case surname, so people with the
                     // same surname share one name.
-                    htmlString = string.Format("<span class=\"FColor{2}\"><a name=\"{0}\" href=\"{1}\"", l, currentURL, colorNumber);
+                    htmlString = string.Format("<span class=\"FColor{2}\"><a name=\"{0}\" href=\"{1}\"", bookmarkName, currentURL, colorNumber);
                 }
                 else htmlString = string.Format("<span class=\"FColor{1}\"><a class=\"FColor{1}\" href=\"{0}\"", currentURL, colorNumber);
                 SendToOutputFile(htmlString, false);

@@ -100,7 +100,7 @@ namespace NORLADOR
        private const int NMR = 83;
        private const int NOTE = 84;
        private const int NAME_PREFIX = 85;
-       private const int SUFFIX = 86;
+       private const int NAME_SUFFIX = 86;
        private const int OBJECT = 87;
        private const int OCCUPATION = 88;
        private const int ORDINANCE = 89;
@@ -128,7 +128,7 @@ namespace NORLADOR
        private const int SEALINGC = 111;
        private const int SEALINGS = 112;
        private const int SOURCE = 113;
-       private const int PREFIX = 114;
+       private const int SURNAME_PREFIX = 114;
        private const int SSN = 115;
        private const int STATE = 116;
        private const int STATUS = 117;
@@ -196,7 +196,7 @@ namespace NORLADOR
           // Adding the high byte times 256 rebuilds the character's code value.
           byte[] encodedBytes = enc.GetBytes(theChar);
           int newIntValue = encodedBytes[0];
-          if (encodedBytes[1] > 0) newIntValue += ((int)encodedBytes[1] * 256);
+          if (encodedBytes[1] > 0) newIntValue += (encodedBytes[1] * 256);
 
           // 'A' and 'Z' encode with a zero high byte, so their low bytes (65 and 90) are their
           // full code values.
@@ -315,9 +315,7 @@ namespace NORLADOR
                         // For example, slot 136 gives code 201, which becomes bytes 201 and 0 and
                         // decodes to 'É'.
                         bytesToEncode[0] = Convert.ToByte(special_character & 255);
-                        int highByte = special_character & 65280;
-                        highByte >>= 8;
-                        bytesToEncode[1] = Convert.ToByte(highByte);
+                        bytesToEncode[1] = Convert.ToByte((special_character & 65280) >> 8);
                         caAlphaCharacter = enc.GetChars(bytesToEncode);
                         returnValue = caAlphaCharacter[0];
                     }
@@ -343,7 +341,7 @@ namespace NORLADOR
             {
                 try
                 {
-                    DirectoryInfo di = System.IO.Directory.CreateDirectory(parentThread._textBoxOutputFile.Text);
+                    System.IO.Directory.CreateDirectory(parentThread._textBoxOutputFile.Text);
 
                 }
                 catch (Exception e)
@@ -399,10 +397,10 @@ namespace NORLADOR
               // GetResourceSet is called with tryParents set, so a culture with no resources of
               // its own falls back to the neutral set. Every entry in that set is read as an
               // image.
-              System.Collections.IDictionaryEnumerator id = resourceSet.GetEnumerator();
-              while (id.MoveNext())
+              System.Collections.IDictionaryEnumerator resourceEnumerator = resourceSet.GetEnumerator();
+              while (resourceEnumerator.MoveNext())
               {
-                    string key = id.Key.ToString();
+                    string key = resourceEnumerator.Key.ToString();
                     // Each entry is cast to Image. An entry of any other type throws, which ends
                     // the loop at the catch below.
                     Image resource = (Image)resourceMan.GetObject(key);
@@ -566,7 +564,7 @@ namespace NORLADOR
               if (st == "NMR" | st == "MARRIAGE_COUNT") return NMR;
               if (st == "NOTE") return NOTE;
               if (st == "NPFX" | st == "NAME_PREFIX") return NAME_PREFIX;
-              if (st == "NSFX" | st == "NAME_SUFFIX") return SUFFIX;
+              if (st == "NSFX" | st == "NAME_SUFFIX") return NAME_SUFFIX;
               if (st == "OBJE" | st == "OBJECT") return OBJECT;
               if (st == "OCCU" | st == "OCCUPATION") return OCCUPATION;
               if (st == "ORDI" | st == "ORDINANCE") return ORDINANCE;
@@ -594,7 +592,7 @@ namespace NORLADOR
               if (st == "SLGC" | st == "SEALING_CHILD") return SEALINGC;
               if (st == "SLGS" | st == "SEALING_SPOUSE") return SEALINGS;
               if (st == "SOUR" | st == "SOURCE") return SOURCE;
-              if (st == "SPFX" | st == "SURN_PREFIX") return PREFIX;
+              if (st == "SPFX" | st == "SURN_PREFIX") return SURNAME_PREFIX;
               if (st == "SSN" | st == "SOC_SEC_NUMBER") return SSN;
               if (st == "STAE" | st == "STATE") return STATE;
               if (st == "STAT" | st == "STATUS") return STATUS;

@@ -722,7 +722,7 @@ namespace NORLADOR
             string currentThreadStatus;
             // Counts note groups on the page that is currently open. It resets to 0 each time a
             // page opens, and it carries from the individuals loop into the families loop.
-            int notesNumberSentence = 0;
+            int notesOnPage = 0;
             // Number of pages opened so far. Right after an open, htmlPage - 1 is the index of the
             // page being written.
             int htmlPage = 0;
@@ -761,17 +761,17 @@ namespace NORLADOR
                         }
 
                         // it has to either be the first or we have to start it new                            
-                        if (idCounter == 0 || (notesNumberSentence % parentThread.settings.groupsPerPageNotes) == 0)
+                        if (idCounter == 0 || (notesOnPage % parentThread.settings.groupsPerPageNotes) == 0)
                         {
                             // The first page has nothing to close. Each later open first closes
                             // the page that filled up.
-                            if (notesNumberSentence > 0)
+                            if (notesOnPage > 0)
                             {
                                 // The number is htmlPage, the count of pages opened so far,
                                 // which is the number of the page that filled up.
                                 currentThreadStatus = string.Format(
                                     "{0} : {1}",
-                                    LoadDialogLanguageString(2347),
+                                    LoadDialogLanguageString(GEDCOMConstants.TXT_2347_Doing_notes),
                                     htmlPage);
                                 parentThread.UpdateStatusBar(30, currentThreadStatus, true);
 
@@ -806,8 +806,8 @@ namespace NORLADOR
                             // them on the old value.
                             htmlPage++; // bump it
 
-                            // after bumping it, set notesNumberSentence to 0 since we are on a new HTML file now
-                            notesNumberSentence = 0;
+                            // after bumping it, set notesOnPage to 0 since we are on a new HTML file now
+                            notesOnPage = 0;
 
                             // Each new page starts with an opening paragraph tag. This method
                             // writes no closing tag for it.
@@ -822,14 +822,14 @@ namespace NORLADOR
                             // Passes the index of the page now open. The count goes by ref so
                             // MakeNotesForInd_or_Fam can advance it, and the page breaks above
                             // depend entirely on the value it leaves.
-                            if (this.MakeNotesForInd_or_Fam(anIndividual, null, htmlPage - 1, ref notesNumberSentence, true))
+                            if (this.MakeNotesForInd_or_Fam(anIndividual, null, htmlPage - 1, ref notesOnPage, true))
                             {
                                 // The back link and break are written only when that call returns
                                 // true.
                                 HTMLLinkToBase();
 
                                 // don't have a break after every sentence if the row is full
-                                if ((notesNumberSentence % parentThread.settings.groupsPerPageNotes) != (parentThread.settings.groupsPerPageNotes - 1))
+                                if ((notesOnPage % parentThread.settings.groupsPerPageNotes) != (parentThread.settings.groupsPerPageNotes - 1))
                                 {
                                     HTMLBreak();
                                 }
@@ -859,15 +859,15 @@ namespace NORLADOR
                         }
 
                         // it has to either be the first or we have to start it new
-                        if (notesNumberSentence == 0 || (notesNumberSentence % parentThread.settings.groupsPerPageNotes) == 0)
+                        if (notesOnPage == 0 || (notesOnPage % parentThread.settings.groupsPerPageNotes) == 0)
                         {
                             // If no individual had notes, the count is still 0, so nothing is
                             // closed and the first family opens page 0.
-                            if (notesNumberSentence > 0)
+                            if (notesOnPage > 0)
                             {
                                 currentThreadStatus = string.Format(
                                     "{0} : {1}",
-                                    LoadDialogLanguageString(2347),
+                                    LoadDialogLanguageString(GEDCOMConstants.TXT_2347_Doing_notes),
                                     htmlPage);
 
                                 parentThread.UpdateStatusBar(30, currentThreadStatus, true);
@@ -898,20 +898,20 @@ namespace NORLADOR
                             // old value.
                             htmlPage++; // bump it
 
-                            // after bumping it, set notesNumberSentence to 0 since we are on a new HTML file now
-                            notesNumberSentence = 0;
+                            // after bumping it, set notesOnPage to 0 since we are on a new HTML file now
+                            notesOnPage = 0;
 
                             this.SendToOutputFile("<p>");
                         }
 
                         // There is no inner try here. An exception from a family goes to the outer
                         // catch and is reported as MakeNotesPages().
-                        if (this.MakeNotesForInd_or_Fam(null, aFamily, htmlPage - 1, ref notesNumberSentence, true))
+                        if (this.MakeNotesForInd_or_Fam(null, aFamily, htmlPage - 1, ref notesOnPage, true))
                         {
                             HTMLLinkToBase();
 
                             // don't have a break after every sentence if the row is full
-                            if ((notesNumberSentence % parentThread.settings.groupsPerPageNotes) != (parentThread.settings.groupsPerPageNotes - 1))
+                            if ((notesOnPage % parentThread.settings.groupsPerPageNotes) != (parentThread.settings.groupsPerPageNotes - 1))
                             {
                                 HTMLBreak();
                             }

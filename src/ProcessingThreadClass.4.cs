@@ -366,7 +366,7 @@ namespace NORLADOR
 
 							if ( pedigreeIndex > 0 )
 							{
-								PageTitle = LoadDialogLanguageString ( 2346 ) + " : " + ( pedigreeIndex / parentThread.settings.groupsPerPagePedigree ).ToString() ;
+								PageTitle = LoadDialogLanguageString ( GEDCOMConstants.TXT_2346_Doing_ancestersA ) + " : " + ( pedigreeIndex / parentThread.settings.groupsPerPagePedigree ).ToString() ;
 								HTMLClose ( parentThread.currentOutputLanguage ) ;
 							}
 
@@ -396,7 +396,7 @@ namespace NORLADOR
 
 							SendToOutputFile ( "<p>" ) ;
 
-							string statusText = String.Format("{0} - {1}",LoadDialogLanguageString(2346),pageNumber) ;
+							string statusText = String.Format("{0} - {1}",LoadDialogLanguageString(GEDCOMConstants.TXT_2346_Doing_ancestersA),pageNumber) ;
 							parentThread.UpdateStatusBar(11,statusText, true ) ;
 						}
 
@@ -428,7 +428,7 @@ namespace NORLADOR
 						if ( qualifies ) 
 						{
 							// people with Kids are not the end of a family
-							hasKidsCounter ++ ;
+							chartCandidateCounter ++ ;
 							// Only charts that are actually drawn advance pedigreeIndex, as
 							// pedigreeCount does in the layout pass.
 							if ( MakePedigreeForIndividual ( theIndividual, false, pageNumber, ref pageCellNumber ) )
@@ -592,10 +592,10 @@ namespace NORLADOR
 
 										if ( !isOverflow )
 										{
-											int theValue = pedigreenOverflowArray.IndexOfValue ( theArray[i].Index ) ;
-											if ( theValue != -1 )
+											int overflowPosition = pedigreenOverflowArray.IndexOfValue ( theArray[i].Index ) ;
+											if ( overflowPosition != -1 )
 											{
-												pedigreenOverflowArray.RemoveAt ( theValue ) ;
+												pedigreenOverflowArray.RemoveAt ( overflowPosition ) ;
 											}
 										}
 									}
@@ -604,8 +604,8 @@ namespace NORLADOR
 								{
 									if ( i % 2 == 0 )
 									{
-										int theValue = pedigreenOverflowArray.IndexOfValue ( theArray[i].Index ) ;
-										if ( theValue != -1 )
+										int overflowPosition = pedigreenOverflowArray.IndexOfValue ( theArray[i].Index ) ;
+										if ( overflowPosition != -1 )
 										{
 											// Each chart uses 16 cells, so a cell number has the
 											// same parity as its slot. An odd cell means the
@@ -616,7 +616,7 @@ namespace NORLADOR
 											{
 												theArray[i].PedigreePageBookmark = new HTMLPageBookmark ( NextPageNumberPedigree, NextPedigreeIndex, isOverflow ) ;
 
-												pedigreenOverflowArray.RemoveAt ( theValue ) ;
+												pedigreenOverflowArray.RemoveAt ( overflowPosition ) ;
 											}
 										}
 									}
@@ -720,10 +720,10 @@ namespace NORLADOR
 
 				string	lineImageHorz ;
 				string	lineImageVert ;
-				string	lineImageDown ;
-				string	lineImageParents ;
+				string	fatherLineCell ;
+				string	motherLineCell ;
 				string	lineImageParentsSmall ;
-				string	lineImageMotherCell ;
+				string	topCornerCell ;
 				string	lineImageNoMotherCell ;
 				string	lineImageNoFatherCell ;
 				string	lineImageMotherFatherCell ;
@@ -738,13 +738,13 @@ namespace NORLADOR
 
 				int counter = 0 ; 
 
-				lineImageMotherCell			= "<TD class='topCornerCell'></TD>" ;
+				topCornerCell			= "<TD class='topCornerCell'></TD>" ;
 				lineImageParentsSmall		= "<TD></TD>" ;
 				emptyStart					= "<TD>&nbsp;</TD>" ;
 				empty						= "<TD>&nbsp;</TD>" ;
-				lineImageParents			= "<TD class='virticalMother'></TD>" ;
+				motherLineCell			= "<TD class='virticalMother'></TD>" ;
 				lineImageHorz				= "<TD></TD>" ;
-				lineImageDown				= "<TD class='virticalFather'></TD>" ;
+				fatherLineCell				= "<TD class='virticalFather'></TD>" ;
 				lineImageVert				= "<TD class='vertical'></TD>" ;
 				lineImageMotherFatherCell	= "<TD class='mother_FatherCell'></TD>" ;
 				lineImageNoMotherCell		= "<TD class='noMmotherCell'></TD>" ;
@@ -762,7 +762,7 @@ namespace NORLADOR
 
 
 				SendToOutputFile ( pedigreeRowStart ) ;
-				SendToOutputFile ( lineImageMotherCell ) ;
+				SendToOutputFile ( topCornerCell ) ;
 				SendToOutputFile ( empty ) ;
 				SendToOutputFile ( empty ) ;
 				SendToOutputFile ( lineImageParentsSmall ) ;		
@@ -770,7 +770,7 @@ namespace NORLADOR
 				SendToOutputFile ( lineImageParentsSmall ) ;
 				SendToOutputFile ( empty ) ;
 				SendToOutputFile ( lineImageParentsSmall ) ;
-				SendToOutputFile ( lineImageMotherCell ) ;
+				SendToOutputFile ( topCornerCell ) ;
 				SendToOutputFile ( pedigreeRowEnd ) ;
 				// Slot 0 is never filled, so the person rows start from slot 1.
 				counter ++ ;
@@ -785,7 +785,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageParentsSmall ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageDown ) ;
+					SendToOutputFile ( fatherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -802,7 +802,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageDown ) ;
+					SendToOutputFile ( fatherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					// The connector drawn after a person depends on which of that person's parents
@@ -844,7 +844,7 @@ namespace NORLADOR
 					else
 						SendToOutputFile ( lineImageHorz ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageParents ) ;
+					SendToOutputFile ( motherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -859,7 +859,7 @@ namespace NORLADOR
 					SendToOutputFile ( pedigreeRowStart ) ;
 					SendToOutputFile ( emptyStart ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageDown ) ;
+					SendToOutputFile ( fatherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -889,7 +889,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageVert ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageDown ) ;
+					SendToOutputFile ( fatherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -906,7 +906,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageVert ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageParents ) ;
+					SendToOutputFile ( motherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -934,7 +934,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageHorz ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageParents ) ;
+					SendToOutputFile ( motherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -980,7 +980,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageHorz ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageDown ) ;
+					SendToOutputFile ( fatherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -997,7 +997,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageVert ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageDown ) ;
+					SendToOutputFile ( fatherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -1025,7 +1025,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageVert ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageParents ) ;
+					SendToOutputFile ( motherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -1040,7 +1040,7 @@ namespace NORLADOR
 					SendToOutputFile ( pedigreeRowStart ) ;
 					SendToOutputFile ( emptyStart ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageParents ) ;
+					SendToOutputFile ( motherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -1070,7 +1070,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageVert ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageDown ) ;
+					SendToOutputFile ( fatherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -1087,7 +1087,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageHorz ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageParents ) ;
+					SendToOutputFile ( motherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -1115,7 +1115,7 @@ namespace NORLADOR
 					SendToOutputFile ( empty ) ;
 					SendToOutputFile ( lineImageHorz ) ;
 					SendToOutputFile ( empty ) ;
-					SendToOutputFile ( lineImageParents ) ;
+					SendToOutputFile ( motherLineCell ) ;
 					SendToOutputFile ( pedigreeCellStart ) ;
 					BuildPedigree ( theIndividual, false, false, pageNumberPedigree, pageCellNumber ) ;
 					SendToOutputFile ( pedigreeCellEnd ) ;
@@ -1125,7 +1125,7 @@ namespace NORLADOR
 
 				pageCellNumber ++ ;
 				SendToOutputFile ( pedigreeRowStart ) ;
-				SendToOutputFile ( lineImageMotherCell ) ;
+				SendToOutputFile ( topCornerCell ) ;
 				SendToOutputFile ( empty ) ;
 				SendToOutputFile ( empty ) ;
 				SendToOutputFile ( lineImageParentsSmall ) ;		
@@ -1133,7 +1133,7 @@ namespace NORLADOR
 				SendToOutputFile ( lineImageParentsSmall ) ;
 				SendToOutputFile ( empty ) ;
 				SendToOutputFile ( lineImageParentsSmall ) ;		
-				SendToOutputFile ( lineImageMotherCell ) ;
+				SendToOutputFile ( topCornerCell ) ;
 				SendToOutputFile ( pedigreeRowEnd ) ;
 
 				SendToOutputFile(pedigreeTableEnd) ;
@@ -1380,7 +1380,7 @@ namespace NORLADOR
 
 				try
 				{
-					HTMLBirthDeath ( theIndividual, 3, 0 ) ;
+					HTMLBirthDeath ( theIndividual, GEDCOMConstants.DIRECTORY_PEDIGREE, 0 ) ;
 				}
 				catch ( Exception e )
 				{

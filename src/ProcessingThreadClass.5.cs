@@ -91,8 +91,7 @@ namespace NORLADOR
         {
             // GEDCOM IDs are HTML-encoded, so characters such as '<' or '&' in an ID cannot break
             // the markup. The trailing space separates the ID from the text that follows.
-            string GEDCOM_idString = "<small>(" + WebUtility.HtmlEncode(GetIndividual(index).GedcomID) + ")</small> ";
-            return GEDCOM_idString;
+            return "<small>(" + WebUtility.HtmlEncode(GetIndividual(index).GedcomID) + ")</small> ";
         }
 
         /// <summary>
@@ -173,11 +172,11 @@ namespace NORLADOR
         public bool ProducePages()
         {
             string htmlString;
-            string basePageDescBaseStr = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "c";
+            string familySurnameListPage = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "c";
             string pageDescendancyBaseStr = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "l";
             string pagePedigreeBaseStr = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "m";
             string pageNotesBaseStr = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "s";
-            string pageindexBaseStr = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "i";
+            string descendancySurnameListPage = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "i";
             if ((parentThread.debugFlags & 2) > 0)
             {
                 CultureInfo cultureInfo = Thread.CurrentThread.CurrentCulture;
@@ -201,51 +200,51 @@ namespace NORLADOR
                     theLanguageStringOffset = 1000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2607_DOING_FRENCH_PAGES);
                     break;
-                case GEDCOMConstants.DUTCH:
-                    theLanguageStringOffset = 2000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2608_DOING_DUTCH_PAGES);
-                    break;
-                case GEDCOMConstants.CZECH:
-                    theLanguageStringOffset = 3000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2618_DOING_CZECH_PAGES);
-                    break;
                 case GEDCOMConstants.GERMAN:
+                    theLanguageStringOffset = 2000;
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2608_DOING_GERMAN_PAGES);
+                    break;
+                case GEDCOMConstants.DUTCH:
+                    theLanguageStringOffset = 3000;
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2618_DOING_DUTCH_PAGES);
+                    break;
+                case GEDCOMConstants.SPANISH:
                     theLanguageStringOffset = 4000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2617_DOING_GERMAN_PAGES);
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2617_DOING_SPANISH_PAGES);
+                    break;
+                case GEDCOMConstants.DANISH:
+                    theLanguageStringOffset = 5000;
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2619_DOING_DANISH_PAGES);
                     break;
                 case GEDCOMConstants.NORWEGIAN:
-                    theLanguageStringOffset = 5000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2619_DOING_NORWEGIAN_PAGES);
-                    break;
-                case GEDCOMConstants.INDONESIAN:
                     theLanguageStringOffset = 6000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2625_DOING_INDONESIAN_PAGES);
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2625_DOING_NORWEGIAN_PAGES);
                     break;
-                case GEDCOMConstants.FINNISH:
+                case GEDCOMConstants.ITALIAN:
                     theLanguageStringOffset = 7000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2629_DOING_FINNISH_PAGES);
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2629_DOING_ITALIAN_PAGES);
                     break;
-                case GEDCOMConstants.ESTONIAN:
+                case GEDCOMConstants.PORTUGUESE:
                     theLanguageStringOffset = 8000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2632_DOING_ESTONIAN_PAGES);
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2632_DOING_PORTUGUESE_PAGES);
                     break;
-                case GEDCOMConstants.SLOVAK:
+                case GEDCOMConstants.POLISH:
                     theLanguageStringOffset = 9000;
-                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2636_DOING_SLOVAK_PAGES);
+                    parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2636_DOING_POLISH_PAGES);
                     break;
                 case GEDCOMConstants.SLOVENIAN:
                     theLanguageStringOffset = 10000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2641_DOING_SLOVENIAN_PAGES);
                     break;
-                case GEDCOMConstants.RUSSIAN:
+                case GEDCOMConstants.AFRIKAANS:
                     theLanguageStringOffset = 11000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(12663);
                     break;
-                case GEDCOMConstants.LATVIAN:
+                case GEDCOMConstants.SWEDISH:
                     theLanguageStringOffset = 12000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(12669);
                     break;
-                case GEDCOMConstants.PORTUGESE:
+                case GEDCOMConstants.CANADIAN:
                     theLanguageStringOffset = 13000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(12670);
                     break;
@@ -301,7 +300,7 @@ namespace NORLADOR
                 if (CancelButtonPressed())
                     return false;
 
-                parentThread.UpdateStatusBar(SLOVENIAN, LoadDialogLanguageString(GEDCOMConstants.TXT_2346_Doing_ancestersA), true);
+                parentThread.UpdateStatusBar(10, LoadDialogLanguageString(GEDCOMConstants.TXT_2346_Doing_ancestersA), true);
                 try
                 {
                     if (!MakePagesPedigree(false))
@@ -344,7 +343,7 @@ namespace NORLADOR
             }
             if (parentThread.settings.createNoatesPages[parentThread.currentOutputLanguage])
             {
-                parentThread.UpdateStatusBar(25, LoadDialogLanguageString(GEDCOMConstants.TXT_2347_Reading_notes), true);
+                parentThread.UpdateStatusBar(25, LoadDialogLanguageString(GEDCOMConstants.TXT_2347_Doing_notes), true);
 
                 if (CancelButtonPressed())
                     return false;
@@ -555,7 +554,7 @@ namespace NORLADOR
             if (parentThread.settings.createFamilyPages)
             {
                 HTMLAlphabet(GEDCOMConstants.DIRECTORY_MAIN, true, false);
-                htmlString = "<h3><a href=\"" + (usingPagePath ? pagePath : "") + basePageDescBaseStr + "." + parentThread.fileExentionString + "\">" + NORLADOR.LoadLanguageString(12363) + "</a></h3>";
+                htmlString = "<h3><a href=\"" + (usingPagePath ? pagePath : "") + familySurnameListPage + "." + parentThread.fileExentionString + "\">" + NORLADOR.LoadLanguageString(12363) + "</a></h3>";
                 SendToOutputFile(htmlString);
 
                 if (CancelButtonPressed())
@@ -627,7 +626,7 @@ namespace NORLADOR
                     ProcessException("HTMLAlphabet(NORLADORConstants.DIRECTORY_DESC, true, false)", e);
                     return false;
                 }
-                htmlString = "<h3><a href=\"" + (usingPagePath ? pagePath : "") + pageindexBaseStr + "." + parentThread.fileExentionString + "\">" + NORLADOR.LoadLanguageString(12363) + "</a></h3>";
+                htmlString = "<h3><a href=\"" + (usingPagePath ? pagePath : "") + descendancySurnameListPage + "." + parentThread.fileExentionString + "\">" + NORLADOR.LoadLanguageString(12363) + "</a></h3>";
                 SendToOutputFile(htmlString);
                 HTMLBreak();
             }
@@ -758,7 +757,7 @@ namespace NORLADOR
             // cleared before the final status update.
             streamWriterOutput.Close();
             streamWriterOutput = null;
-            parentThread.UpdateStatusBar(75, LoadDialogLanguageString(GEDCOMConstants.TXT_2371_Sorting_output_files), true);
+            parentThread.UpdateStatusBar(75, LoadDialogLanguageString(GEDCOMConstants.TXT_2371_Finished_base_page), true);
             return true;
         }
 
@@ -773,18 +772,18 @@ namespace NORLADOR
             int II_index;
 
             // output main
-            string basePageDescBaseStr = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "b";
+            string familyIndexPrefix = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "b";
             // output desc
-            string basePageDescDescBaseStr = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "h";
-            string basePageDescBaseStrMain = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "c";
+            string descendancyIndexPrefix = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "h";
+            string familySurnameListPage = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "c";
             // output desc
-            string basePageDescDescBaseStrMain = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "i";
+            string descendancySurnameListPage = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "i";
             // output pedigree
-            string basePageDescPedigreeBaseStrMain = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "m";
+            string pedigreeSurnameListPage = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "m";
 
             // Any format other than DIRECTORY_MAIN or DIRECTORY_DESC, pedigree included, takes
             // this prefix in its links.
-            string basePageDescBaseStrNotesMain = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "l";
+            string pedigreeIndexPrefix = parentThread.languagePreface[this.parentThread.currentOutputLanguage] + "l";
             string lastSurname = " ", surname;
             char alpha = ' ', lastAlpha = 'X';
             int sameSurnameOrFirstname = 0;
@@ -795,24 +794,24 @@ namespace NORLADOR
             string title = "";
             if (outputFormat == GEDCOMConstants.DIRECTORY_MAIN)
             {
-                htmlFilename = parentThread._textBoxOutputFile.Text + basePageDescBaseStrMain + "." + parentThread.fileExentionString;
+                htmlFilename = parentThread._textBoxOutputFile.Text + familySurnameListPage + "." + parentThread.fileExentionString;
                 title = LoadLanguageString(12363) + " " +
-                    ((parentThread.currentOutputLanguage == GEDCOMConstants.ESTONIAN) ? "<br/>" : "") +
-                    "(" + LoadLanguageString(12418) + ")";
+                    ((parentThread.currentOutputLanguage == GEDCOMConstants.PORTUGUESE) ? "<br/>" : "") +
+                    "(" + LoadLanguageString((int)StringFlags.LABEL_INDEX) + ")";
             }
             // output desc
             else if (outputFormat == GEDCOMConstants.DIRECTORY_DESC)
             {
-                htmlFilename = parentThread._textBoxOutputFile.Text + basePageDescDescBaseStrMain + "." + parentThread.fileExentionString;
+                htmlFilename = parentThread._textBoxOutputFile.Text + descendancySurnameListPage + "." + parentThread.fileExentionString;
                 title = LoadLanguageString(12363) + " (" +
-                    LoadLanguageString(12419) + ")";
+                    LoadLanguageString((int)StringFlags.LABEL_ANCESTOR) + ")";
             }
             // output pedigree
             else if (outputFormat == GEDCOMConstants.DIRECTORY_PEDIGREE)
             {
-                htmlFilename = parentThread._textBoxOutputFile.Text + basePageDescPedigreeBaseStrMain + "." + parentThread.fileExentionString;
+                htmlFilename = parentThread._textBoxOutputFile.Text + pedigreeSurnameListPage + "." + parentThread.fileExentionString;
                 title = LoadLanguageString(12363) + " (" +
-                    LoadLanguageString(12420) + ")";
+                    LoadLanguageString((int)StringFlags.LABEL_PEDIGREE) + ")";
             }
 
             StreamWriter streamWriterFile;
@@ -890,14 +889,14 @@ namespace NORLADOR
                     alpha = GetAlpha(alpha1);
                     if (lastAlpha != alpha)
                     {
-                        // The '0' bucket gets its own heading: one label for Slovak, and two
+                        // The '0' bucket gets its own heading: one label for Polish, and two
                         // labels joined by "/" for every other language.
                         if (alpha == '0')
                         {
-                            if (parentThread.currentOutputLanguage == GEDCOMConstants.SLOVAK)
-                                tempStr1 = string.Format("<p><b>{0}</b><br/>", LoadLanguageString(12403));
+                            if (parentThread.currentOutputLanguage == GEDCOMConstants.POLISH)
+                                tempStr1 = string.Format("<p><b>{0}</b><br/>", LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD));
                             else
-                                tempStr1 = string.Format("<p><b>{0}/{1}</b><br/>", LoadLanguageString(12402), LoadLanguageString(12403));
+                                tempStr1 = string.Format("<p><b>{0}/{1}</b><br/>", LoadLanguageString((int)StringFlags.LABEL_reportText_NON_ENGLISH_LETTERS_WITHHELD), LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD));
                             SendToOutputFile(tempStr1);
                             lastSurname = surname;
                             // reset count
@@ -914,9 +913,9 @@ namespace NORLADOR
                     {
                         tempStr1 = string.Format("<a href=\"{0}{1}_0.{2}\">({3})</a>({4}) ",
                                 (usingPagePath ? pagePath : ""),
-                                (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? basePageDescBaseStr : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? basePageDescDescBaseStr : basePageDescBaseStrNotesMain),
+                                (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? familyIndexPrefix : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? descendancyIndexPrefix : pedigreeIndexPrefix),
                                 parentThread.fileExentionString,
-                                parentThread.currentOutputLanguage == GEDCOMConstants.SLOVAK ? LoadLanguageString(12403) : LoadLanguageString(12402),
+                                parentThread.currentOutputLanguage == GEDCOMConstants.POLISH ? LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD) : LoadLanguageString((int)StringFlags.LABEL_reportText_NON_ENGLISH_LETTERS_WITHHELD),
                                 sameSurnameOrFirstname);
 
                         SendToOutputFile(tempStr1);
@@ -926,7 +925,7 @@ namespace NORLADOR
                         // The page letter comes from lastAlpha, not alpha, because the link
                         // belongs to the group that just ended.
                         surnameBaseDesc = lastAlpha.ToString().ToUpper();
-                        alpha1 = GetAlphaIndex(surnameBaseDesc.ToString());
+                        alpha1 = GetAlphaIndex(surnameBaseDesc);
                         surnameBaseDesc = GetAlpha(alpha1).ToString();
                         // A surname's link is written only when the next different surname turns
                         // up, so it is built from lastSurname, lastAlpha and the count of the
@@ -936,7 +935,7 @@ namespace NORLADOR
                         // entries the link is "b_s2.<ext>#SMITH" with text "SMITH(4)".
                         tempStr1 = string.Format("<a href=\"{0}{1}_{2}{7}.{3}#{4}\">{5}</a>({6}) ",
                                 (usingPagePath ? pagePath : ""),
-                                (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? basePageDescBaseStr : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? basePageDescDescBaseStr : basePageDescBaseStrNotesMain),
+                                (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? familyIndexPrefix : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? descendancyIndexPrefix : pedigreeIndexPrefix),
                                 surnameBaseDesc.ToLower(),
                                 parentThread.fileExentionString,
                                 WebUtility.HtmlEncode(lastSurname),
@@ -974,7 +973,7 @@ namespace NORLADOR
                 surnameBaseDesc = GetAlpha(alpha1).ToString();
                 tempStr1 = string.Format("<a href=\"{0}{1}_{2}{7}.{3}#{4}\">{5}</a>({6}) ",
                         (usingPagePath ? pagePath : ""),
-                        (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? basePageDescBaseStr : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? basePageDescDescBaseStr : basePageDescBaseStrNotesMain),
+                        (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? familyIndexPrefix : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? descendancyIndexPrefix : pedigreeIndexPrefix),
                         surnameBaseDesc.ToLower(),
                         parentThread.fileExentionString,
                         WebUtility.HtmlEncode(lastSurname),

@@ -59,7 +59,7 @@ public partial class ProcessingThreadClass
   public static string[] translatorEmailAccount = { "", "marc.delorme", "", "", "", "", "", "", "", "", "", "", "", "" };
   public static string[] translatorEmailServer = { "", "translation.example", "", "", "", "", "", "", "", "", "", "", "", "" };
 
-  private static int hasKidsCounter = 0;
+  private static int chartCandidateCounter = 0;
 
   private int num_surnames = 0;
 
@@ -70,7 +70,7 @@ public partial class ProcessingThreadClass
   string            theLine;
   string            tokenString;
   int               typeOfToken;
-  int               complexCount;
+  int               statusUpdateCounter;
   int               individualCounter;
   int               familyCounter;
   int               noteCounter;
@@ -86,7 +86,7 @@ public partial class ProcessingThreadClass
     {
     levelNumber = 0;                                  // the current level number
     localLevelOfInterest = -1;
-    complexCount = 0;
+    statusUpdateCounter = 0;
     // Individuals are numbered from 0, because the counter is raised before use. Notes and sources
     // are numbered from 1, because their counters start at 0 and are raised before each Index is
     // set.
@@ -162,7 +162,7 @@ public partial class ProcessingThreadClass
                 GuessLiving(theIndividual);
 
               parentThread.totalIndividualsInGEDCOMFile++;
-              parentThread.UpdateStatusBar(ref complexCount);
+              parentThread.UpdateStatusBar(ref statusUpdateCounter);
 
               theIndividual = new individual_s(parentThread.privacySettings);             // the individual is allready inside a class so no need to put it into another class
               individualCounter++;
@@ -186,7 +186,7 @@ public partial class ProcessingThreadClass
                 GuessLiving(theFamily);
 
               parentThread.totalFamiliesInGEDCOMFile++;
-              parentThread.UpdateStatusBar(ref complexCount);
+              parentThread.UpdateStatusBar(ref statusUpdateCounter);
 
               theFamily = new family_s();                 // the individual is allready inside a class so no need to put it into another class
               theFamily.Index = familyCounter;
@@ -199,7 +199,7 @@ public partial class ProcessingThreadClass
 
             case TOKEN_NOTE:
               parentThread.totalLevel0Notes++;
-              parentThread.UpdateStatusBar(ref complexCount);
+              parentThread.UpdateStatusBar(ref statusUpdateCounter);
               if (anyNote == false)                      // no notes for this format
                 break;
 
@@ -236,7 +236,7 @@ public partial class ProcessingThreadClass
 
             case TOKEN_SOURCE:
               parentThread.totalLevel0Notes++;
-              parentThread.UpdateStatusBar(ref complexCount);
+              parentThread.UpdateStatusBar(ref statusUpdateCounter);
               if (anyNote == false)                      // no notes for this format
                 break;
 
@@ -967,13 +967,7 @@ public partial class ProcessingThreadClass
               {
               try
                 {
-                string replacementDate;
-                int i;
-
-                replacementDate = testDate;
-
-                i = Convert.ToInt32(replacementDate);
-                year = i;
+                year = Convert.ToInt32(testDate);
                 }
               catch
                 {
@@ -987,9 +981,7 @@ public partial class ProcessingThreadClass
                       {
                       try
                         {
-                        String replacementDate = m.Groups[j].Value;
-                        int i = Convert.ToInt32(replacementDate);
-                        year = i;
+                        year = Convert.ToInt32(m.Groups[j].Value);
                         }
                       catch { }
                       }
@@ -1013,13 +1005,7 @@ public partial class ProcessingThreadClass
               {
               try
                 {
-                string replacementDate;
-                int i;
-
-                replacementDate = testDate;
-
-                i = Convert.ToInt32(replacementDate);
-                year = i;
+                year = Convert.ToInt32(testDate);
                 }
               catch { }
               }
@@ -1140,7 +1126,6 @@ public partial class ProcessingThreadClass
   private bool BreakNames()
   {                               
   parentThread.UpdateStatusBar(5, LoadDialogLanguageString(2275), false);
-  individual_s theIndividual;
 
   // The bound is the length of characterUsageArray, so no count from an earlier run is kept.
   for (int cnt = 0;cnt < characterUsageArray.Length;cnt++)      // zero out the constants that are used for processing
@@ -1155,9 +1140,8 @@ public partial class ProcessingThreadClass
     characterUsageArray[cnt].characterCountNotes = 0;
     }
 
-  foreach (individual_s s in individualList.Values)
+  foreach (individual_s theIndividual in individualList.Values)
     {
-    theIndividual = s;
     if (theIndividual.InUse == true)
       {
       if (theIndividual.Raw_name != "")
@@ -1198,7 +1182,7 @@ public partial class ProcessingThreadClass
           // still appear in the first-name index.
           if (theIndividual.SurName.Length > 0)
             {
-            string testString = theIndividual.SurName + "," + theIndividual.FirstName + "   " + theIndividual.Index;
+            string lastNameKey = theIndividual.SurName + "," + theIndividual.FirstName + "   " + theIndividual.Index;
 
             MarkAlphaAsUsed(theIndividual.SurName.Substring(0, 1), false);        // marks all usage based on 0-9A-Z first letter of surname
 
@@ -1209,12 +1193,12 @@ public partial class ProcessingThreadClass
               // baptism and index 12 give "Smith,John 1850  12". Dates sort as text, not by
               // calendar order.
               string keyFormat = "{0},{1} {2} {3} {4}";
-              testString = string.Format(keyFormat, theIndividual.SurName, theIndividual.FirstName, 
+              lastNameKey = string.Format(keyFormat, theIndividual.SurName, theIndividual.FirstName, 
                 theIndividual.Birth.Date.ToString(), theIndividual.Baptism.Date.ToString(), theIndividual.Index);
               }
             catch (System.Exception) {}
 
-            individualList_LastName.Add(testString, theIndividual);
+            individualList_LastName.Add(lastNameKey, theIndividual);
             if (theIndividual.HasNotesToShow() == true)
               MarkNotesAlphaAsUsed(theIndividual.SurName.Substring(0, 1));        // marks all usage based on 0-9A-Z first letter of surname
             }
