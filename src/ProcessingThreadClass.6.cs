@@ -49,21 +49,21 @@ namespace NORLADOR
                     {
                         string titleFormat = "{0} {1}({2})";
                         string indexText = LoadLanguageString(firstNameIndex ? 12645 : 12373);
-                        string lineBreak = (parentThread.currentOutputLanguage == 8) ? "<br/>" : "";
-                        string directoryText = (directory == 1) ? LoadLanguageString(12418) : ((directory == 2) ? LoadLanguageString(12419) : LoadLanguageString(12420));
+                        string lineBreak = (parentThread.currentOutputLanguage == PORTUGUESE) ? "<br/>" : "";
+                        string directoryText = (directory == GEDCOMConstants.DIRECTORY_MAIN) ? LoadLanguageString((int)StringFlags.LABEL_INDEX) : ((directory == GEDCOMConstants.DIRECTORY_DESC) ? LoadLanguageString((int)StringFlags.LABEL_ANCESTOR) : LoadLanguageString((int)StringFlags.LABEL_PEDIGREE));
                         title = string.Format(titleFormat, indexText, lineBreak, directoryText);
                     }
                     else
                     {
                         string titleFormat = "{0} {1} {2} {3}({4})";
-                        var titleArgs = new object[] { LoadLanguageString(!firstNameIndex ? 12372 : 12644), currentLetter.ToString().ToUpper(), LoadLanguageString(12364), (parentThread.currentOutputLanguage == 8) ? "<br/>" : "", (directory == 1) ? LoadLanguageString(12418) : ((directory == 2) ? LoadLanguageString(12419) : LoadLanguageString(12420)) };
+                        var titleArgs = new object[] { LoadLanguageString(!firstNameIndex ? 12372 : 12644), currentLetter.ToString().ToUpper(), LoadLanguageString(12364), (parentThread.currentOutputLanguage == PORTUGUESE) ? "<br/>" : "", (directory == GEDCOMConstants.DIRECTORY_MAIN) ? LoadLanguageString((int)StringFlags.LABEL_INDEX) : ((directory == GEDCOMConstants.DIRECTORY_DESC) ? LoadLanguageString((int)StringFlags.LABEL_ANCESTOR) : LoadLanguageString((int)StringFlags.LABEL_PEDIGREE)) };
                         title = string.Format(titleFormat, titleArgs);
                     }
                     // The first page's file name is the output setting, the language preface, a
                     // directory letter (b, h or l), "f" for first-name indexes, then "_" and the
                     // lower-case letter. Example: a descendancy first-name index for A gives
                     // "<output><preface>hf_a.<ext>".
-                    filePath = string.Format("{0}{1}{2}_{3}.{4}", new object[] { parentThread._textBoxOutputFile.Text, (directory == 1) ? familyIndexPrefix : ((directory == 2) ? descendancyIndexPrefix : pedigreeIndexPrefix), firstNameIndex ? "f" : "", currentLetter.ToString().ToLower(), parentThread.fileExentionString });
+                    filePath = string.Format("{0}{1}{2}_{3}.{4}", new object[] { parentThread._textBoxOutputFile.Text, (directory == GEDCOMConstants.DIRECTORY_MAIN) ? familyIndexPrefix : ((directory == GEDCOMConstants.DIRECTORY_DESC) ? descendancyIndexPrefix : pedigreeIndexPrefix), firstNameIndex ? "f" : "", currentLetter.ToString().ToLower(), parentThread.fileExentionString });
                 }
                 catch (Exception ex)
                 {
@@ -112,7 +112,7 @@ namespace NORLADOR
                     // only people with at least one descendancy bookmark. The pedigree directory
                     // (3) lists only people with a pedigree page bookmark. Skipped people do not
                     // count toward page sizes or name grouping.
-                    if (((directory != 3) || (individual.PedigreePageBookmark != null)) && ((directory != 2) || (individual.DescendancyBookmarks.Count >= 1)))
+                    if (((directory != GEDCOMConstants.DIRECTORY_PEDIGREE) || (individual.PedigreePageBookmark != null)) && ((directory != GEDCOMConstants.DIRECTORY_DESC) || (individual.DescendancyBookmarks.Count >= 1)))
                     {
                         for (int position = 0; position < (firstNameIndex ? individual.FirstName.Length : individual.SurName.Length); position++)
                         {
@@ -150,7 +150,7 @@ namespace NORLADOR
                             alphaIndex = GetAlphaIndex(nextLetter.ToString());
                             currentLetter = nextLetter;
                             string letter = currentLetter.ToString().ToLower();
-                            filePath = string.Format("{0}{1}{2}_{3}{4}.{5}", new object[] { parentThread._textBoxOutputFile.Text, (directory == 1) ? familyIndexPrefix : ((directory == 2) ? descendancyIndexPrefix : pedigreeIndexPrefix), firstNameIndex ? "f" : "", letter, pageSuffix, parentThread.fileExentionString });
+                            filePath = string.Format("{0}{1}{2}_{3}{4}.{5}", new object[] { parentThread._textBoxOutputFile.Text, (directory == GEDCOMConstants.DIRECTORY_MAIN) ? familyIndexPrefix : ((directory == GEDCOMConstants.DIRECTORY_DESC) ? descendancyIndexPrefix : pedigreeIndexPrefix), firstNameIndex ? "f" : "", letter, pageSuffix, parentThread.fileExentionString });
                             string subIndexTitle = "";
                             if (!firstNameIndex)
                             {
@@ -170,26 +170,26 @@ namespace NORLADOR
                             {
                                 string titleFormat = "{0} {1}({2})";
                                 string indexText = LoadLanguageString(!firstNameIndex ? 12373 : 12645);
-                                string lineBreak = (parentThread.currentOutputLanguage == 8) ? "<br/>" : "";
-                                string directoryText = (directory == 1) ? LoadLanguageString(12418) : ((directory == 2) ? LoadLanguageString(12419) : LoadLanguageString(12420));
+                                string lineBreak = (parentThread.currentOutputLanguage == PORTUGUESE) ? "<br/>" : "";
+                                string directoryText = (directory == GEDCOMConstants.DIRECTORY_MAIN) ? LoadLanguageString((int)StringFlags.LABEL_INDEX) : ((directory == GEDCOMConstants.DIRECTORY_DESC) ? LoadLanguageString((int)StringFlags.LABEL_ANCESTOR) : LoadLanguageString((int)StringFlags.LABEL_PEDIGREE));
                                 title = string.Format(titleFormat, indexText, lineBreak, directoryText);
                             }
                             else
                             {
                                 string titleFormat = "{0} {1} {2} {3}({4}){5}";
-                                var titleArgs = new object[] { LoadLanguageString(!firstNameIndex ? 12372 : 12644), currentLetter.ToString().ToUpper(), LoadLanguageString(12364), (parentThread.currentOutputLanguage == 8) ? "<br/>" : "", (directory == 1) ? LoadLanguageString(12418) : ((directory == 2) ? LoadLanguageString(12419) : LoadLanguageString(12420)), subIndexTitle };
+                                var titleArgs = new object[] { LoadLanguageString(!firstNameIndex ? 12372 : 12644), currentLetter.ToString().ToUpper(), LoadLanguageString(12364), (parentThread.currentOutputLanguage == PORTUGUESE) ? "<br/>" : "", (directory == GEDCOMConstants.DIRECTORY_MAIN) ? LoadLanguageString((int)StringFlags.LABEL_INDEX) : ((directory == GEDCOMConstants.DIRECTORY_DESC) ? LoadLanguageString((int)StringFlags.LABEL_ANCESTOR) : LoadLanguageString((int)StringFlags.LABEL_PEDIGREE)), subIndexTitle };
                                 title = string.Format(titleFormat, titleArgs);
                             }
                             // The previous page must be closed before the next file is opened,
                             // because output goes to a single current file.
                             HTMLClose(directory);
                             HTMLOpen(filePath, title, true, true, directory);
-                            string statusText = string.Format("{0} {1}{2}_{3}.{4}", new object[] { LoadDialogLanguageString(0x929), (directory == 1) ? familyIndexPrefix : ((directory == 2) ? descendancyIndexPrefix : pedigreeIndexPrefix), firstNameIndex ? "f" : "", currentLetter.ToString().ToLower(), parentThread.fileExentionString });
-                            if (directory == 1)
+                            string statusText = string.Format("{0} {1}{2}_{3}.{4}", new object[] { LoadDialogLanguageString(GEDCOMConstants.TXT_2345_Doing_index), (directory == GEDCOMConstants.DIRECTORY_MAIN) ? familyIndexPrefix : ((directory == GEDCOMConstants.DIRECTORY_DESC) ? descendancyIndexPrefix : pedigreeIndexPrefix), firstNameIndex ? "f" : "", currentLetter.ToString().ToLower(), parentThread.fileExentionString });
+                            if (directory == GEDCOMConstants.DIRECTORY_MAIN)
                             {
                                 parentThread.UpdateStatusBar(7, statusText, true);
                             }
-                            else if (directory == 2)
+                            else if (directory == GEDCOMConstants.DIRECTORY_DESC)
                             {
                                 parentThread.UpdateStatusBar(60, statusText, true);
                             }
@@ -208,12 +208,12 @@ namespace NORLADOR
                                     // count exceeds one page. Sub-index links are written only if
                                     // the resulting count still exceeds one page. The first-name
                                     // branch below uses its raw count directly.
-                                    if (directory == 3)
+                                    if (directory == GEDCOMConstants.DIRECTORY_PEDIGREE)
                                     {
-                                        int pedigreeArchatyperFound = 0;
+                                        int highWaterMark = 0;
                                         if (characterCount > parentThread.settings.namesPerIndexPage)
                                         {
-                                            characterCount = PedigreeCount(alphaIndex, firstNameIndex, letterStartIndex, -1, ref pedigreeArchatyperFound);
+                                            characterCount = PedigreeCount(alphaIndex, firstNameIndex, letterStartIndex, -1, ref highWaterMark);
                                         }
                                     }
                                     if (characterCount > parentThread.settings.namesPerIndexPage)
@@ -258,7 +258,7 @@ namespace NORLADOR
                         // "first" anchor, just before its first name.
                         if ((namesOnPage % parentThread.settings.namesPerIndexPage) == 0)
                         {
-                            anchor = string.Format("<a name=\"first\"/>", new object[0]);
+                            anchor = "<a name=\"first\"/>";
                             SendToOutputFile(anchor);
                         }
                         namesOnPage++;
@@ -323,16 +323,16 @@ namespace NORLADOR
                             // from the second page onward. The last page is closed after the loop.
                             if (i != 0)
                             {
-                                prefixText = string.Format("{0} : {1}", LoadDialogLanguageString(0x92c), i / parentThread.settings.groupsPerPageFamily);
+                                prefixText = string.Format("{0} : {1}", LoadDialogLanguageString(GEDCOMConstants.TXT_2348_Doing_surname_lists), i / parentThread.settings.groupsPerPageFamily);
                                 parentThread.UpdateStatusBar(40, prefixText, true);
-                                HTMLClose(1);
+                                HTMLClose((int)OutputType.FAMILY_TYPE);
                             }
                             // The file number is zero-based and the title number is one-based.
                             // Example: with 10 groups per page, group 25 goes to file "_2", titled
                             // page 3, as bookmark 5.
                             string filePath = string.Format("{0}{1}{2}_{3}.{4}", new object[] { parentThread._textBoxOutputFile.Text, parentThread.languagePreface[parentThread.currentOutputLanguage], "f", i / parentThread.settings.groupsPerPageFamily, parentThread.fileExentionString });
                             string title = string.Format("{0} {1} {2}", parentThread.customizePageSettings[parentThread.currentOutputLanguage].textBeforePageNumberFamily, (i / parentThread.settings.groupsPerPageFamily) + 1, parentThread.customizePageSettings[parentThread.currentOutputLanguage].textAfterPageNumberFamily);
-                            HTMLOpen(filePath, title, true, false, 1);
+                            HTMLOpen(filePath, title, true, false, (int)OutputType.FAMILY_TYPE);
                             // familyPageNumber counts the pages opened, so it is one more than the
                             // zero-based number in the file name. MakeIndividual stores this count
                             // in each individual's familyPageIndex.
@@ -365,7 +365,7 @@ namespace NORLADOR
                 // least one group opened one.
                 if (i > 0)
                 {
-                    HTMLClose(1);
+                    HTMLClose((int)OutputType.FAMILY_TYPE);
                 }
             }
             catch (Exception exception)
@@ -451,7 +451,7 @@ namespace NORLADOR
                     InsertPedigreeLink(individualIndex);
                 }
                 SendToOutputFile("<br/>", false);
-                HTMLBirthDeath(individual, 1, 0);
+                HTMLBirthDeath(individual, GEDCOMConstants.DIRECTORY_MAIN, 0);
                 if (!parentThread.settings.dontUseFamilyColors)
                 {
                     SendToOutputFile("</span>");
@@ -637,12 +637,12 @@ namespace NORLADOR
                                         InsertPedigreeLink(spouse.Index);
                                     }
                                     SendToOutputFile("<br/>");
-                                    HTMLBirthDeath(spouse, 1, 1);
+                                    HTMLBirthDeath(spouse, GEDCOMConstants.DIRECTORY_MAIN, 1);
                                     HTMLParents(spouse.Index, "Indent2");
                                 }
                                 else
                                 {
-                                    HTMLIndiLink(1, spouse, true, false, false, !parentThread.settings.LastNameFirst, 2);
+                                    HTMLIndiLink((int)DirectoryURLs.INDIVIDUALS_URL, spouse, true, false, false, !parentThread.settings.LastNameFirst, 2);
                                 }
                             }
                         }
@@ -734,7 +734,7 @@ namespace NORLADOR
                                                         InsertPedigreeLink(theChild.Index);
                                                     }
                                                     SendToOutputFile("<br/>");
-                                                    HTMLBirthDeath(theChild, 1, 0);
+                                                    HTMLBirthDeath(theChild, GEDCOMConstants.DIRECTORY_MAIN, 0);
                                                 }
                                                 catch (Exception exception)
                                                 {
@@ -747,7 +747,7 @@ namespace NORLADOR
                                                 try
                                                 {
                                                     SendToOutputFile("<span class=\"Indent2\"/>");
-                                                    HTMLIndiLink(1, theChild, true, false, true, !parentThread.settings.LastNameFirst, 3);
+                                                    HTMLIndiLink((int)DirectoryURLs.INDIVIDUALS_URL, theChild, true, false, true, !parentThread.settings.LastNameFirst, 3);
                                                 }
                                                 catch (Exception exception)
                                                 {
@@ -848,7 +848,7 @@ namespace NORLADOR
             var args = new object[] { "NORLADOR", LoadLanguageString(12486), DateTime.Now.ToString("yyyy"), "Morgan Hale", LoadLanguageString(12392) };
             html = string.Format(copyrightFormat, args);
             SendToOutputFile(html, false);
-            if (!CheckOutputType(0))
+            if (!CheckOutputType(ENGLISH))
             {
                 html = string.Format("<p class=\"Centered\">{0} {1} ", LoadLanguageString(12428), translatorName[parentThread.currentOutputLanguage]);
                 SendToOutputFile(html, false);
@@ -862,7 +862,7 @@ namespace NORLADOR
             html = string.Format("\"{0} at {1}\"", "supporthelp", "family-tree.example");
             InsertAntiSpamEmailLink(html, "div");
             string websiteFormat = " <br/>{0} {1} {2} {3} {4} ";
-            args = new object[] { LoadLanguageString(12395), "NORLADOR", LoadLanguageString(12432), LoadLanguageString(12396), CheckOutputType(1) ? LoadLanguageString(12430) : "" };
+            args = new object[] { LoadLanguageString(12395), "NORLADOR", LoadLanguageString(12432), LoadLanguageString(12396), CheckOutputType(FRENCH) ? LoadLanguageString(12430) : "" };
             html = string.Format(websiteFormat, args);
             SendToOutputFile(html, false);
             html = string.Format("<a href=\"{0}\">", "http://www.family-tree.example");

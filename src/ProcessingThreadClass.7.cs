@@ -15,7 +15,7 @@ namespace NORLADOR
         private bool InsertPedigreeLink(int index)
         {
             string outputAddress;
-            string hardCodedPath = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "k");
+            string overflowPedigreeFileAddress = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "k");
             string pedigreeFileAddress = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "p");
 
             individual_s currentIndvidual = GetIndividual(index);
@@ -28,7 +28,7 @@ namespace NORLADOR
                     htmlString = " <a href=\"{0}" + parentThread.languagePreface[parentThread.currentOutputLanguage] + "j.{3}\"><img alt=\"\" src=\"{5}\" class=\"PImage\"/></a>";
                 outputAddress = String.Format(htmlString,
                                               ((usingPagePath) ? pagePath : ""),
-                                              (currentIndvidual.PedigreePageBookmark.isOverflow) ? hardCodedPath : pedigreeFileAddress,
+                                              (currentIndvidual.PedigreePageBookmark.isOverflow) ? overflowPedigreeFileAddress : pedigreeFileAddress,
                                               currentIndvidual.PedigreePageBookmark.pageNumber,
                                               parentThread.fileExentionString,
                                               currentIndvidual.PedigreePageBookmark.cellNumber,
@@ -96,13 +96,13 @@ namespace NORLADOR
         /// </summary>
         private void RunDebugOption()
         {
-            const string o_umlaut = "z";
+            const string letterZ = "z";
             const string Aring = "å";
             System.Globalization.CultureInfo cinfo = new System.Globalization.CultureInfo("nb-NO");
             System.Threading.Thread.CurrentThread.CurrentCulture = cinfo;
-            System.Globalization.SortKey oUmlautKey = cinfo.CompareInfo.GetSortKey(o_umlaut);
+            System.Globalization.SortKey zKey = cinfo.CompareInfo.GetSortKey(letterZ);
             System.Globalization.SortKey ARingKey = cinfo.CompareInfo.GetSortKey(Aring);
-            int bar = System.Globalization.SortKey.Compare(oUmlautKey, ARingKey);
+            int norwegianOrder = System.Globalization.SortKey.Compare(zKey, ARingKey);
 
 
 
@@ -110,12 +110,12 @@ namespace NORLADOR
             // The thread's CurrentCulture is left as en-US after this method. Later
             // culture-sensitive formatting and comparisons on this thread use en-US.
             System.Threading.Thread.CurrentThread.CurrentCulture = cinfo2;
-            System.Globalization.SortKey oUmlautKey2 = cinfo2.CompareInfo.GetSortKey(o_umlaut);
+            System.Globalization.SortKey zKey2 = cinfo2.CompareInfo.GetSortKey(letterZ);
             System.Globalization.SortKey ARingKey2 = cinfo2.CompareInfo.GetSortKey(Aring);
-            int bar2 = System.Globalization.SortKey.Compare(oUmlautKey2, ARingKey2);
+            int englishOrder = System.Globalization.SortKey.Compare(zKey2, ARingKey2);
 
             int i = individualList_LastName.IndexOfKey("ŒSample,John Doe 01 JAN 1900  0");
-            individual_s t2 = (individual_s)individualList_LastName.GetByIndex(i);
+            individual_s sampleIndividual = (individual_s)individualList_LastName.GetByIndex(i);
         }
 
 
@@ -124,11 +124,11 @@ namespace NORLADOR
         {
             try
             {
-                string CHAR_Changer_Outputfile = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "o");
+                string notesIndexPrefix = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "o");
 
-                string MasterIndex_Filename = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "b");
-                string ModernFamily_Filename = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "h");
-                string PrefaceFamily_Filename = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "l");
+                string familyIndexPrefix = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "b");
+                string descendancyIndexPrefix = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "h");
+                string pedigreeIndexPrefix = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "l");
 
 
                 string htmlString1 = "";
@@ -144,10 +144,10 @@ namespace NORLADOR
                     {
                         // Directories 1 to 4 pick the heading. Any other value sends an empty
                         // string.
-                        case 1: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_INDEX) + "</h3>"; break;
-                        case 2: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_ANCESTOR) + "</h3>"; break;
-                        case 3: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_PEDIGREE) + "</h3>"; break;
-                        case 4: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_NOTES) + "</h3>"; break;
+                        case GEDCOMConstants.DIRECTORY_MAIN: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_INDEX) + "</h3>"; break;
+                        case GEDCOMConstants.DIRECTORY_DESC: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_ANCESTOR) + "</h3>"; break;
+                        case GEDCOMConstants.DIRECTORY_PEDIGREE: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_PEDIGREE) + "</h3>"; break;
+                        case GEDCOMConstants.DIRECTORY_NOTES: htmlString1 = "<h3>" + LoadLanguageString((int)StringFlags.LABEL_NOTES) + "</h3>"; break;
                     }
                     SendToOutputFile(htmlString1);
                 }
@@ -156,10 +156,10 @@ namespace NORLADOR
                 {
                     // The same directory numbers pick the file prefix. Any other value leaves the
                     // link base empty.
-                    case 1: outputfilename = MasterIndex_Filename; break;
-                    case 2: outputfilename = ModernFamily_Filename; break;
-                    case 3: outputfilename = PrefaceFamily_Filename; break;
-                    case 4: outputfilename = CHAR_Changer_Outputfile; break;
+                    case GEDCOMConstants.DIRECTORY_MAIN: outputfilename = familyIndexPrefix; break;
+                    case GEDCOMConstants.DIRECTORY_DESC: outputfilename = descendancyIndexPrefix; break;
+                    case GEDCOMConstants.DIRECTORY_PEDIGREE: outputfilename = pedigreeIndexPrefix; break;
+                    case GEDCOMConstants.DIRECTORY_NOTES: outputfilename = notesIndexPrefix; break;
                 }
 
                 SendToOutputFile("<p class=\"Alphabet\">", false);
@@ -172,7 +172,7 @@ namespace NORLADOR
                     {
                         // The notes directory always uses the notes flag, whatever firstNameIndex
                         // says.
-                        bool characterInUse = (directory == 4) ? characterUsageArray[i].characterUsedNotes : (firstNameIndex ? characterUsageArray[i].characterUsedFirstName : characterUsageArray[i].characterUsed);
+                        bool characterInUse = (directory == GEDCOMConstants.DIRECTORY_NOTES) ? characterUsageArray[i].characterUsedNotes : (firstNameIndex ? characterUsageArray[i].characterUsedFirstName : characterUsageArray[i].characterUsed);
                         if (!characterInUse)
                         {
                             // An unused entry 26 is shown as a bracketed label without a link.
@@ -255,8 +255,7 @@ namespace NORLADOR
                     {
                         // A failure on any entry abandons the rest of the row and the method
                         // returns false.
-                        string currentLocationString = String.Format("HTMLAlphabet( Loop )");
-                        ProcessException(currentLocationString, e);
+                        ProcessException("HTMLAlphabet( Loop )", e);
                         return false;
                     }
                 }
@@ -286,7 +285,7 @@ namespace NORLADOR
                 int numberOfPages = tempCount / parentThread.settings.namesPerIndexPage;
                 if ((tempCount % parentThread.settings.namesPerIndexPage) > 0) numberOfPages++;
                 // Example: namesPerIndexPage 50, a bucket of 120 and extraPageNumber 2 start at
-                // currentSortIndex+100. Line 262 then gives 120-100 = 20 entries.
+                // currentSortIndex+100. The numberOfEntries calculation below then gives 120-100 = 20 entries.
                 int firstIndex = currentSortIndex + extraPageNumber * parentThread.settings.namesPerIndexPage;
                 int numberOfEntries;
                 string startSurname = "[";
@@ -367,11 +366,11 @@ namespace NORLADOR
         {
             int localCount = 0;
             highWaterMark = -1;
-            int dbg = 0;
+            int rescanOffset = 0;
             // On a repeat call, startPositionOfFirstNameInArray is the bucket start, so the loop
             // end stays at bucket start plus bucket count. Example: a bucket at 100 holding 120
-            // names, rescanned from 160, gives dbg 60 and scans 160 to 219.
-            if (startPositionOfFirstNameInArray != -1) dbg = currentSortIndex - startPositionOfFirstNameInArray;
+            // names, rescanned from 160, gives rescanOffset 60 and scans 160 to 219.
+            if (startPositionOfFirstNameInArray != -1) rescanOffset = currentSortIndex - startPositionOfFirstNameInArray;
             int tempCount = (firstNameIndex) ? characterUsageArray[rowNumber].characterCountFirstName : characterUsageArray[rowNumber].characterCount;
             individual_s currentIndvidual = null;
             int localHighMark = currentSortIndex;
@@ -380,7 +379,7 @@ namespace NORLADOR
             // The page is full once localCount equals namesPerIndexPage. Every index reached while
             // it stays full overwrites highWaterMark, until the next bookmarked entry pushes
             // localCount past the limit.
-            for (int i = currentSortIndex; i < (tempCount + currentSortIndex - dbg); i++)
+            for (int i = currentSortIndex; i < (tempCount + currentSortIndex - rescanOffset); i++)
             {
                 // Protection
                 if (i >= totalCount)
@@ -417,7 +416,7 @@ namespace NORLADOR
             int lastIndex = -1; // Initialized so complier would be happy
             int tempCount = (firstNameIndex) ? characterUsageArray[rowNumber].characterCountFirstName : characterUsageArray[rowNumber].characterCount;
 
-            if (directory == 3)
+            if (directory == GEDCOMConstants.DIRECTORY_PEDIGREE)
             {
                 // Pedigree sub-indexes are paged by bookmarked individuals only, so the page count
                 // comes from PedigreeCount, not from the bucket size.
@@ -428,10 +427,10 @@ namespace NORLADOR
 
             if ((tempCount % parentThread.settings.namesPerIndexPage) > 0) numberOfPages++;
 
-            string LinkToMasterIndex_Filename = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "l");
+            string pedigreeIndexPrefix = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "l");
 
-            string MasterIndex_Filename = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "b");
-            string ModernFamily_Filename = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "h");
+            string familyIndexPrefix = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "b");
+            string descendancyIndexPrefix = String.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "h");
 
 
             SendToOutputFile("<p class=\"SubIndex\">");
@@ -444,7 +443,7 @@ namespace NORLADOR
 
                     // Later pedigree pages start one past the previous page's end and rescan from
                     // there, because bookmarked people are spread unevenly through the bucket.
-                    if (directory == 3 && i > 0)
+                    if (directory == GEDCOMConstants.DIRECTORY_PEDIGREE && i > 0)
                     {
                         firstIndex = nextSection + 1;
                         tempCount = PedigreeCount(rowNumber, firstNameIndex, firstIndex, currentSortIndex, ref lastIndex);
@@ -476,7 +475,7 @@ namespace NORLADOR
                     startSurname += WebUtility.HtmlEncode(currentIndvidual.FirstName);
                     startSurname += "]";
 
-                    if (directory == 3)
+                    if (directory == GEDCOMConstants.DIRECTORY_PEDIGREE)
                         nextSection = lastIndex;
                     else
                     {
@@ -524,11 +523,11 @@ namespace NORLADOR
                         string tempStr = "";
                         switch (directory)
                         {
-                            case 1: tempStr = MasterIndex_Filename; break;
-                            case 2: tempStr = ModernFamily_Filename; break;
+                            case GEDCOMConstants.DIRECTORY_MAIN: tempStr = familyIndexPrefix; break;
+                            case GEDCOMConstants.DIRECTORY_DESC: tempStr = descendancyIndexPrefix; break;
                             // Pedigree sub-index links use the "l" prefix. Any other directory
                             // value leaves the prefix empty.
-                            case 3: tempStr = LinkToMasterIndex_Filename; break;
+                            case GEDCOMConstants.DIRECTORY_PEDIGREE: tempStr = pedigreeIndexPrefix; break;
                         }
 
                         char charStr = 'a';

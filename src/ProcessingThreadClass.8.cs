@@ -15,28 +15,28 @@ namespace NORLADOR
             string listString = "";
             string temp = "";
 
-            string indexFileName = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "d");
+            string descendancyPagePrefix = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "d");
             string notesFileName = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "n");
-            string notationString;
+            string pedigreePagePrefix;
 
 
-            if (directory == 1)
+            if (directory == GEDCOMConstants.DIRECTORY_MAIN)
             {
                 listString = IndiPage(currentIndividual);
             }
-            else if (directory == 3)
+            else if (directory == GEDCOMConstants.DIRECTORY_PEDIGREE)
             {
                 if (currentIndividual.PedigreePageBookmark != null)
                 {
-                    notationString = "";
+                    pedigreePagePrefix = "";
                     if (currentIndividual.PedigreePageBookmark.isOverflow == true)
-                        notationString = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "k");
+                        pedigreePagePrefix = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "k");
                     else
-                        notationString = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "p");
+                        pedigreePagePrefix = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "p");
                     // With preface "en", page 3, extension "htm" and cell 12, this gives
                     // "enp_3.htm#12". Overflow pages use "k" in place of "p".
                     listString = string.Format("{0}_{1}.{2}#{3}",
-                                 notationString,
+                                 pedigreePagePrefix,
                                  currentIndividual.PedigreePageBookmark.pageNumber,
                                  parentThread.fileExentionString,
                                  currentIndividual.PedigreePageBookmark.cellNumber);
@@ -47,7 +47,7 @@ namespace NORLADOR
                 else
                     listString = IndiPage(currentIndividual);
             }
-            else if (directory == 4)
+            else if (directory == GEDCOMConstants.DIRECTORY_NOTES)
             {
                 if (currentIndividual.NotesPageBookmark != null)
                 {
@@ -69,7 +69,7 @@ namespace NORLADOR
             // This condition and the one before "</a>" must stay equal, so the anchor tags always
             // pair. On grouped descendancy pages (directory 2) no anchor is written; the bookmark
             // links appended at the end take its place.
-            if ((directory == 2 && !parentThread.settings.groupPerTopmistPerent) || directory != 2)
+            if ((directory == GEDCOMConstants.DIRECTORY_DESC && !parentThread.settings.groupPerTopmistPerent) || directory != GEDCOMConstants.DIRECTORY_DESC)
             {
                 if (includeBookmark)
                 {
@@ -116,7 +116,7 @@ namespace NORLADOR
                 SendToOutputFile(WebUtility.HtmlEncode(currentIndividual.Title), false);
 
 
-            if ((!parentThread.settings.groupPerTopmistPerent && directory == 2) || directory != 2)
+            if ((!parentThread.settings.groupPerTopmistPerent && directory == GEDCOMConstants.DIRECTORY_DESC) || directory != GEDCOMConstants.DIRECTORY_DESC)
                 SendToOutputFile("</a>", false);
 
             if (parentThread.settings.showGEDCOMIDs)
@@ -183,11 +183,11 @@ namespace NORLADOR
 
             // In grouped mode, one link is appended for each descendancy bookmark, each naming
             // that group's topmost couple.
-            if (parentThread.settings.groupPerTopmistPerent && directory == 2)
+            if (parentThread.settings.groupPerTopmistPerent && directory == GEDCOMConstants.DIRECTORY_DESC)
             {
                 for (int i = 0; i < currentIndividual.DescendancyBookmarks.Count; i++)
                 {
-                    InsertDescendancyBookmarkLink(currentIndividual, i, indexFileName);
+                    InsertDescendancyBookmarkLink(currentIndividual, i, descendancyPagePrefix);
                 }
             }
 
@@ -197,14 +197,14 @@ namespace NORLADOR
             return true;
         }
 
-        private void InsertDescendancyBookmarkLink(individual_s currentIndividual, int bookmarkNumber, string descendancyIndexFileName)
+        private void InsertDescendancyBookmarkLink(individual_s currentIndividual, int bookmarkNumber, string descendancyPagePrefix)
         {
             HTMLPageBookmark bookmark = (HTMLPageBookmark)currentIndividual.DescendancyBookmarks.GetByIndex(bookmarkNumber);
             // With no page path, index name "end", page 2, extension "htm" and cell 7, this gives
             // "end_2.htm#7". bookmarkNumber must be a valid index into DescendancyBookmarks.
             string bookmarkString = string.Format("{0}{1}_{2}.{3}#{4}",
                 usingPagePath ? pagePath : "",    /* optional pagePath */
-                descendancyIndexFileName,
+                descendancyPagePrefix,
                 bookmark.pageNumber,
                 parentThread.fileExentionString,
                 bookmark.cellNumber);
@@ -309,7 +309,7 @@ namespace NORLADOR
             // of zero or less adds no span.
             if (indentClassNumber > 0)
             {
-                if (directory == 1)
+                if (directory == GEDCOMConstants.DIRECTORY_MAIN)
                     indentClass = string.Format("<span class=\"Indent{0} FColor1\"/>",
                                    indentClassNumber);
                 else
@@ -319,15 +319,15 @@ namespace NORLADOR
 
             // Gender 7 writes string 12409 and 6 writes string 12410. Any other value writes no
             // gender.
-            if (directory == 2)    // only do this on descendancy pages
+            if (directory == GEDCOMConstants.DIRECTORY_DESC)    // only do this on descendancy pages
                 if (theIndividual.Gender == 7)
                 {
-                    temp = string.Format("{1}[{0}] ", LoadLanguageString(12409), indentClass); // Male
+                    temp = string.Format("{1}[{0}] ", LoadLanguageString(12409), indentClass); // Female
                     SendToOutputFile(temp, false);
                 }
                 else if (theIndividual.Gender == 6)
                 {
-                    temp = string.Format("{1} [{0}] ", LoadLanguageString(12410), indentClass); // Female
+                    temp = string.Format("{1} [{0}] ", LoadLanguageString(12410), indentClass); // Male
                     SendToOutputFile(temp, false);
                 }
 
@@ -437,7 +437,7 @@ namespace NORLADOR
 
                     // ******************************* TAIL ********************************************
 
-                    if (directory == 1)
+                    if (directory == GEDCOMConstants.DIRECTORY_MAIN)
                         SendToOutputFile("<br/>", false);
 
                 }
@@ -455,7 +455,7 @@ namespace NORLADOR
                 {
                     // On descendancy pages, " - " separates death from a birth part only when the
                     // birth part wrote something.
-                    if (directory == 2 && didWriteSomething)
+                    if (directory == GEDCOMConstants.DIRECTORY_DESC && didWriteSomething)
                         SendToOutputFile(" - ", false);
 
                     temp = string.Format(" {1}{0} ", LoadLanguageString(12426), indentClass);
@@ -483,13 +483,13 @@ namespace NORLADOR
 
                     // Individual pages end each part with a line break, while descendancy pages
                     // keep everything on one line.
-                    if (directory == 1)
+                    if (directory == GEDCOMConstants.DIRECTORY_MAIN)
                         SendToOutputFile("<br/>", false);
                 }
             }
 
             // On individual pages, gender goes on its own line after the dates.
-            if (directory == 1)
+            if (directory == GEDCOMConstants.DIRECTORY_MAIN)
             {
                 if (theIndividual.Gender == 7)
                 {
@@ -515,8 +515,7 @@ namespace NORLADOR
             // With no page path, base name "index" and extension "htm", the link target is
             // "index.htm".
             string url = "<h3><a href=\"{0}{1}.{2}\">{3}</a></h3>";
-            string tempString;
-            tempString = string.Format(url,
+            string tempString = string.Format(url,
                 usingPagePath ? pagePath : "",
                 parentThread.basePageNamesForLanguages[parentThread.currentOutputLanguage],
                 parentThread.fileExentionString,
@@ -569,7 +568,7 @@ namespace NORLADOR
         private void HTMLInsertCopyright()
         {
             // The year comes from the clock when the page is generated.
-            string currentYear = string.Format("{0}", DateTime.Now.ToString("yyyy"));
+            string currentYear = DateTime.Now.ToString("yyyy");
             string temp;
             if (parentThread.userInfoStructure.username.Length > 0 && parentThread.settings.includeCopyRight)
             {
@@ -652,9 +651,9 @@ namespace NORLADOR
 
         private void InsertAntiSpamEmailLink(string email, string divOrSpan)
         {
-            string tempString = string.Format("{0}</BR>", email);
+            
 
-            SendToOutputFile(tempString);
+            SendToOutputFile(string.Format("{0}</BR>", email));
         }
 
         private void InsertAncestorMark()
@@ -676,25 +675,25 @@ namespace NORLADOR
 
         private bool MakePagesDescendancy()
         {
-            int pageCtrDescendancyPages, theNumberOfGroupsPerPage, pageCtr;
+            int pageCtrDescendancyPages, groupsWritten, individualIndex;
             StreamWriter sw;
             string fileName;
             string temp;
-            int DEBUG_NumberOfDecendents = 0;
+            int bookmarkCounter = 0;
             try
             {
 
                 pageCtrDescendancyPages = 0;
-                theNumberOfGroupsPerPage = 0;
+                groupsWritten = 0;
 
                 try
                 {
                     // Clears the used flag and bookmarks on every person before the pass, so
                     // values from an earlier run do not carry over.
-                    for (pageCtr = 0; pageCtr < individualList.Count; pageCtr++)
+                    for (individualIndex = 0; individualIndex < individualList.Count; individualIndex++)
                     {
-                        GetIndividual(pageCtr).SpouceUsed = false;
-                        GetIndividual(pageCtr).DescendancyBookmarks.Clear();
+                        GetIndividual(individualIndex).SpouceUsed = false;
+                        GetIndividual(individualIndex).DescendancyBookmarks.Clear();
                     }
                 }
                 catch (Exception ex)
@@ -703,37 +702,37 @@ namespace NORLADOR
                     return false;
                 }
 
-                bool haventFoundOneYet = true;
+                bool pageIsEmpty = true;
 
-                for (pageCtr = 0; pageCtr < individualList.Count; pageCtr++)
+                for (individualIndex = 0; individualIndex < individualList.Count; individualIndex++)
                 {
                     // A new page opens for the first person, or once the group count reaches a
                     // multiple of groupsPerPageDescendancy with at least one group written since
                     // the last page opened. With 5 groups per page, new pages open after groups 5,
                     // 10 and so on. groupsPerPageDescendancy must not be zero, or the modulo
                     // throws.
-                    if (pageCtr == 0 || (!haventFoundOneYet && theNumberOfGroupsPerPage % parentThread.settings.groupsPerPageDescendancy == 0))
+                    if (individualIndex == 0 || (!pageIsEmpty && groupsWritten % parentThread.settings.groupsPerPageDescendancy == 0))
                     {
 
                         try
                         {
 
                             // ***************************** creating new file ************************************
-                            if (theNumberOfGroupsPerPage != 0)
+                            if (groupsWritten != 0)
                             {
                                 // we have finished the last file so we need to close out last file before open the new file
                                 HTMLClose(parentThread.currentOutputLanguage);
                             }
                             // The first page keeps number 0, and each later page adds one. The
                             // title shows the number plus one, so file "d_0" is titled page 1.
-                            if (haventFoundOneYet == false)
+                            if (pageIsEmpty == false)
                                 pageCtrDescendancyPages++;     // to start at page numer "0"
 
                             string fileNamePreface = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "d");
 
                             // With output prefix "site/", preface "en", page 2 and extension
                             // "htm", this gives "site/end_2.htm". The same preface plus "d" is
-                            // used by indexFileName in HTMLIndiDateLink, and the two must stay in
+                            // used by descendancyPagePrefix in HTMLIndiDateLink, and the two must stay in
                             // step or descendancy links miss.
                             fileName = string.Format("{0}{1}_{2}.{3}",
                                       parentThread._textBoxOutputFile.Text,
@@ -748,9 +747,9 @@ namespace NORLADOR
 
 
                             sw = HTMLOpen(fileName, temp, true, false, parentThread.currentOutputLanguage);
-                            haventFoundOneYet = true;
+                            pageIsEmpty = true;
                             SendToOutputFile("<p>");
-                            temp = string.Format("{0} - {1}", LoadDialogLanguageString(2349), pageCtrDescendancyPages);  // updating descendancy pages       
+                            temp = string.Format("{0} - {1}", LoadDialogLanguageString(GEDCOMConstants.TXT_2349_Doing_descendanciesA), pageCtrDescendancyPages);  // updating descendancy pages       
 
                             parentThread.UpdateStatusBar((int)statusBoxControlEnum._dynamicStatusBar, temp, true);
 
@@ -762,12 +761,12 @@ namespace NORLADOR
                             return false;
                         }
                     }
-                    individual_s individual = GetIndividual(pageCtr);
+                    individual_s individual = GetIndividual(individualIndex);
 
                     bool hasKids = HasKids(individual);
                     bool hasParents = HasParents(individual);
 
-                    // Worked through, a person starts a new group only when not already marked as
+                    // A person starts a new group only when not already marked as
                     // a used spouse and either grouping is off and they have children, or grouping
                     // is on and they have no parents. Everyone else falls to the spouse-marking
                     // branch below or is skipped.
@@ -808,18 +807,18 @@ namespace NORLADOR
                                 // MAKE A PAGE -  Descendancy PAGE
                                 try
                                 {
-                                    MakeDescendantsForIndividual(individual, 0, false, pageCtrDescendancyPages, ref DEBUG_NumberOfDecendents, individual, null);
+                                    MakeDescendantsForIndividual(individual, 0, false, pageCtrDescendancyPages, ref bookmarkCounter, individual, null);
 
                                     HTMLLinkToBase();
                                     // A break follows every group except the last one on a page.
                                     // With 3 groups per page, groups at counts 0 and 1 get a break
                                     // and count 2 does not.
-                                    if (theNumberOfGroupsPerPage % parentThread.settings.groupsPerPageDescendancy != (parentThread.settings.groupsPerPageDescendancy - 1))
+                                    if (groupsWritten % parentThread.settings.groupsPerPageDescendancy != (parentThread.settings.groupsPerPageDescendancy - 1))
                                         HTMLBreak();
-                                    theNumberOfGroupsPerPage++;
+                                    groupsWritten++;
                                     // Clearing this flag after a group is what lets the page test
                                     // above open the next file once the count hits a multiple.
-                                    haventFoundOneYet = false;
+                                    pageIsEmpty = false;
                                 }
                                 catch (Exception ex)
                                 {
@@ -845,16 +844,16 @@ namespace NORLADOR
                                 family_s currentFamily = GetFamily(familyID);
                                 if (currentFamily != null && currentFamily.Husband != null)
                                 {
-                                    int familyIndex = individualList_GEDCOM.IndexOfKey(currentFamily.Husband);
-                                    int indexKey = (int)individualList_GEDCOM.GetByIndex(familyIndex);
-                                    individual_s familySpouse = GetIndividual(indexKey);
+                                    int listIndex = individualList_GEDCOM.IndexOfKey(currentFamily.Husband);
+                                    int spouseIndex = (int)individualList_GEDCOM.GetByIndex(listIndex);
+                                    individual_s familySpouse = GetIndividual(spouseIndex);
                                     familySpouse.SpouceUsed = true;
                                 }
                                 if (currentFamily != null && currentFamily.Wife != null)
                                 {
-                                    int familyIndex = individualList_GEDCOM.IndexOfKey(currentFamily.Wife);
-                                    int indexKey = (int)individualList_GEDCOM.GetByIndex(familyIndex);
-                                    individual_s familySpouse = GetIndividual(indexKey);
+                                    int listIndex = individualList_GEDCOM.IndexOfKey(currentFamily.Wife);
+                                    int spouseIndex = (int)individualList_GEDCOM.GetByIndex(listIndex);
+                                    individual_s familySpouse = GetIndividual(spouseIndex);
                                     familySpouse.SpouceUsed = true;
                                 }
                             }

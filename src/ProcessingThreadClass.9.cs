@@ -622,8 +622,7 @@ namespace NORLADOR
 				//	Top level of  "Decendents" Tree.
 				//	The individual who began the chart is always printed first. ********************************************
 				//	Later it will show if there are multiple "spouces" for the starting person
-				int localpageNumberspouce = pageNumberdescendancy;
-				HTMLPageBookmark pageBookmark = new HTMLPageBookmark(localpageNumberspouce, bookmarkCounter++, topmostParent, topmostSpouse);
+				HTMLPageBookmark pageBookmark = new HTMLPageBookmark(pageNumberdescendancy, bookmarkCounter++, topmostParent, topmostSpouse);
 				try
 				{
 
@@ -685,7 +684,7 @@ namespace NORLADOR
 				
 					//	Check to see if the detail fields in the individual "self" flag are on, if yes,
 					//	insert this stuff into's the "decenders" chart. ***********************************
-					HTMLBirthDeath(currentIndividual, 2, 0);
+					HTMLBirthDeath(currentIndividual, GEDCOMConstants.DIRECTORY_DESC, 0);
 				}
 				catch(Exception e)
 				{
@@ -749,7 +748,7 @@ namespace NORLADOR
 								if(parentThread.settings.showGEDCOMIDs)
 									SendToOutputFile(InsertGEDCOMID(spouce.Index), false);
 
-								hasText = HTMLBirthDeath(spouce, 2, 0);
+								hasText = HTMLBirthDeath(spouce, GEDCOMConstants.DIRECTORY_DESC, 0);
 							}
 							catch(Exception e)
 							{

@@ -11,8 +11,8 @@ namespace NORLADOR
         /******************************************************************************************************/
         private bool MakeNotesSurname()
         {
-            string indexSurnamePage1 = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "s");
-            string baseForNotesAlphabet = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "o");
+            string notesSurnameListPage = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "s");
+            string notesIndexPrefix = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "o");
             int i = 0;
             int counterNotes = 0;
             int alphaIndex = 0;
@@ -21,11 +21,11 @@ namespace NORLADOR
             char lastNotesFirstCharacter = 'X';
             bool first = false;
             String outputFile, title;
-            string ANID, changeFilePath;
+            string letterSuffix, changeFilePath;
             char blank = ' ';
             int offSet, lengthOfText;
 
-            outputFile = string.Format("{0}{1}.{2}", parentThread._textBoxOutputFile.Text, indexSurnamePage1, parentThread.fileExentionString);
+            outputFile = string.Format("{0}{1}.{2}", parentThread._textBoxOutputFile.Text, notesSurnameListPage, parentThread.fileExentionString);
             title = string.Format("{0} ({1})", LoadLanguageString(12363), LoadLanguageString(12609));
             HTMLOpen(outputFile, title, false, true, parentThread.currentOutputLanguage);
 
@@ -113,10 +113,10 @@ namespace NORLADOR
                     {
                         if (currentFirstCharacter == '0')
                         {
-                            if(parentThread.currentOutputLanguage==9)  // Japanese
-                                temp = string.Format("<p><b>{0}</b><br/>", LoadLanguageString(12403));
+                            if(parentThread.currentOutputLanguage==POLISH)
+                                temp = string.Format("<p><b>{0}</b><br/>", LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD));
                             else
-                               temp = string.Format("<p><b>{0}/{1}</b><br/>", LoadLanguageString(12402), LoadLanguageString(12403));
+                               temp = string.Format("<p><b>{0}/{1}</b><br/>", LoadLanguageString((int)StringFlags.LABEL_reportText_NON_ENGLISH_LETTERS_WITHHELD), LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD));
                         }
                         else
                             temp = string.Format("<p><b>{0}</b><br/>", currentFirstCharacter.ToString().ToUpper());
@@ -133,16 +133,16 @@ namespace NORLADOR
                             first = false;
                         }
 
-                        ANID = currentFirstCharacter.ToString().ToLower();
+                        letterSuffix = currentFirstCharacter.ToString().ToLower();
 
                         // the lower case letters Aring, Aelig, and Oslash are a problem
-                        if (ANID == "Å" || ANID == "å") ANID = "aa";
-                        if (ANID == "Æ" || ANID == "æ") ANID = "ae";
-                        if (ANID == "Ø" || ANID == "ø") ANID = "oe";
+                        if (letterSuffix == "Å" || letterSuffix == "å") letterSuffix = "aa";
+                        if (letterSuffix == "Æ" || letterSuffix == "æ") letterSuffix = "ae";
+                        if (letterSuffix == "Ø" || letterSuffix == "ø") letterSuffix = "oe";
 
                         changeFilePath = usingPagePath ? pagePath : "";
                         s1 = string.Format("<a href=\"{0}{1}_{2}.{3}#{4}\">{5}</a>({6}) ",
-                                        changeFilePath, baseForNotesAlphabet, ANID, parentThread.fileExentionString, lastName, lastName, counterNotes);
+                                        changeFilePath, notesIndexPrefix, letterSuffix, parentThread.fileExentionString, lastName, lastName, counterNotes);
 
                         SendToOutputFile(s1);
                     }
@@ -173,7 +173,7 @@ namespace NORLADOR
             bool testForLastName = false;
             saveForCompare = ' ';
             lastName = "";
-            string baseForNotesAlphabet2 = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "o");
+            string notesIndexPrefix = string.Format("{0}{1}", parentThread.languagePreface[parentThread.currentOutputLanguage], "o");
             individual_s indi;
 
             for (i = 0; i < individualList_LastName.Count; i++)
@@ -214,20 +214,19 @@ namespace NORLADOR
             if (currentFirstCharacter == '0')
             {
                 pageOutputNameID = string.Format("{0}{1}_0.{2}", parentThread._textBoxOutputFile.Text,
-                    baseForNotesAlphabet2, parentThread.fileExentionString);
-                pageTitle = string.Format("{0} {1}", LoadLanguageString(12421), LoadLanguageString(12373));
+                    notesIndexPrefix, parentThread.fileExentionString);
+                pageTitle = string.Format("{0} {1}", LoadLanguageString((int)StringFlags.LABEL_NOTES), LoadLanguageString(12373));
             }
             else
             {
-                string oPath = parentThread._textBoxOutputFile.Text;
-                pageOutputNameID = string.Format("{0}\\{1}_{2}.{3}", oPath, baseForNotesAlphabet2, currentFirstCharacter.ToString().ToLower(), parentThread.fileExentionString);
+                pageOutputNameID = string.Format("{0}\\{1}_{2}.{3}", parentThread._textBoxOutputFile.Text, notesIndexPrefix, currentFirstCharacter.ToString().ToLower(), parentThread.fileExentionString);
 
                 pageTitle = string.Format("{0} {1} {2} {3}({4})", LoadLanguageString(12372), currentFirstCharacter,
-                    LoadLanguageString(12364), parentThread.currentOutputLanguage == 8 ? "<br/>" : "", LoadLanguageString(12421));
+                    LoadLanguageString(12364), parentThread.currentOutputLanguage == PORTUGUESE ? "<br/>" : "", LoadLanguageString((int)StringFlags.LABEL_NOTES));
             }
 
             HTMLOpen(pageOutputNameID, pageTitle, true, true, parentThread.currentOutputLanguage);
-            HTMLAlphabet(4, false, false);
+            HTMLAlphabet(GEDCOMConstants.DIRECTORY_NOTES, false, false);
             HTMLLinkToBase();
             HTMLBreak();
 
@@ -268,8 +267,8 @@ namespace NORLADOR
                         if (currentFirstCharacter == '0')
                         {
                             pageOutputNameID = string.Format("{0}\\{1}_0.{2}", parentThread._textBoxOutputFile.Text,
-                                 baseForNotesAlphabet2, parentThread.fileExentionString);
-                            pageTitle = string.Format("{0} ({1})", LoadLanguageString(12373), LoadLanguageString(12421)
+                                 notesIndexPrefix, parentThread.fileExentionString);
+                            pageTitle = string.Format("{0} ({1})", LoadLanguageString(12373), LoadLanguageString((int)StringFlags.LABEL_NOTES)
                                 );
                         }
                         else
@@ -282,19 +281,19 @@ namespace NORLADOR
                             if (s2 == "Ø" || s2 == "ø") s2 = "oe";
 
                             pageOutputNameID = string.Format("{0}\\{1}_{2}.{3}", parentThread._textBoxOutputFile.Text,
-                                       baseForNotesAlphabet2, s2, parentThread.fileExentionString);
+                                       notesIndexPrefix, s2, parentThread.fileExentionString);
 
                             pageTitle = string.Format("{0} {1} {2} {3}({4})", LoadLanguageString(12372), currentFirstCharacter,
-                                LoadLanguageString(12364), parentThread.currentOutputLanguage == 8 ? "<br/>" : "", LoadLanguageString(12421));
+                                LoadLanguageString(12364), parentThread.currentOutputLanguage == PORTUGUESE ? "<br/>" : "", LoadLanguageString((int)StringFlags.LABEL_NOTES));
                         }
 
                         HTMLClose(parentThread.currentOutputLanguage);
                         HTMLOpen(pageOutputNameID, pageTitle, true, true, parentThread.currentOutputLanguage);
 
-                        pageOutputNameID = string.Format("{0} {1}_{2}.{3}", LoadDialogLanguageString(2345), 
-                            baseForNotesAlphabet2, currentFirstCharacter.ToString().ToLower(), parentThread.fileExentionString);
+                        pageOutputNameID = string.Format("{0} {1}_{2}.{3}", LoadDialogLanguageString(GEDCOMConstants.TXT_2345_Doing_index), 
+                            notesIndexPrefix, currentFirstCharacter.ToString().ToLower(), parentThread.fileExentionString);
 
-                        HTMLAlphabet(4, false, false);
+                        HTMLAlphabet(GEDCOMConstants.DIRECTORY_NOTES, false, false);
                         HTMLLinkToBase();
                         HTMLBreak();
                     }
@@ -309,9 +308,9 @@ namespace NORLADOR
                     }
 
                     if (parentThread.settings.includeBirthAndDeathOnIndexPages)
-                        HTMLIndiDateLink(4, indi, testForLastName, false);
+                        HTMLIndiDateLink(GEDCOMConstants.DIRECTORY_NOTES, indi, testForLastName, false);
                     else
-                        HTMLIndiLink(4, indi, false, testForLastName, false, false, 0);
+                        HTMLIndiLink(GEDCOMConstants.DIRECTORY_NOTES, indi, false, testForLastName, false, false, 0);
 
                     lastName = indi.SurName;
                 }
@@ -507,7 +506,7 @@ namespace NORLADOR
                 if (parentThread.settings.showGEDCOMIDs)
                     SendToOutputFile(InsertGEDCOMID(currentIndividual.Index), false);
 
-                HTMLBirthDeath(currentIndividual, 2, 0);
+                HTMLBirthDeath(currentIndividual, GEDCOMConstants.DIRECTORY_DESC, 0);
             }
             catch (Exception err)
             {
@@ -534,8 +533,7 @@ namespace NORLADOR
 
         private string GetAbbreviation(int theTag)
         {
-            string tempX = "";
-            return tempX;
+            return "";
         }
 
         public bool IsIncludedNote(int tokenType)
@@ -551,17 +549,17 @@ namespace NORLADOR
         private bool CreateCSSFile()
         {
             StreamWriter fs = null;
-            string tempDirectory = "";
+            string cssFilePath = "";
             string dlgText;
 
             //  Create and open the style sheet for writing
             //
             try {
-                tempDirectory = parentThread._textBoxOutputFile.Text + "norlador.css";
-                fs = new StreamWriter(tempDirectory);
+                cssFilePath = parentThread._textBoxOutputFile.Text + "norlador.css";
+                fs = new StreamWriter(cssFilePath);
             }
             catch (Exception errorCode) {
-                dlgText = string.Format(LoadDialogLanguageString(2317), tempDirectory, "NORLADOR");
+                dlgText = string.Format(LoadDialogLanguageString((int)StringFlags.LABEL_AlerDialog_FILE_CANNOT_BE_OPENED_FOR_OUTPUT), cssFilePath, "NORLADOR");
                 MessageBox.Show(dlgText + "\n\r" + errorCode.Message);
                 return false;
             }
