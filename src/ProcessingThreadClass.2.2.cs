@@ -78,13 +78,13 @@ namespace NORLADOR
                     SendToOutputFile("<meta http-equiv=\"Content-Language\" content=\"ru\">");
                 switch (char_set)
                 {
-                    case 1 /* ANSI_SET */: break;
-                    case 3/* ASCII_SET */: break;
-                    case 2/*UNICODE_LITTLE_ENDIAN_SET;*/: break;
-                    case 4/*UNICODE_BIG_ENDIAN_SET*/: break;
+                    case 1 /* ASCII */: break;
+                    case 3/* ANSEL */: break;
+                    case 2/* ANSI */: break;
+                    case 4/* UNICODE */: break;
                     // Only the UTF-8 character set gets a charset meta tag. The other sets write
                     // none.
-                    case 5/*UNICODE_UTF8_SET*/: SendToOutputFile("<meta http-equiv=\"Content-Type\" content=\"text/html;charset=utf-8\">"); break;
+                    case 5/* UTF-8 */: SendToOutputFile("<meta http-equiv=\"Content-Type\" content=\"text/html;charset=utf-8\">"); break;
 
                 }
 
