@@ -1,26 +1,26 @@
 namespace NORLADOR
 {
     /// <summary>
-    /// Numbers shared by the page writers. The language members are the cases of ProducePages:
-    /// each value is the output language index whose string offset (value * 1000) its case sets.
-    /// The TXT members are string-table ids.
+    /// Numbers shared by the page writers. The language members are the cases of ProducePages,
+    /// the output language indexes of ProcessingThreadClass; each case sets the string offset
+    /// (value * 1000). The TXT members are string-table ids.
     /// </summary>
     public class GEDCOMConstants
     {
-        public const int ENGLISH = 0;
-        public const int FRENCH = 1;
-        public const int GERMAN = 2;
-        public const int DUTCH = 3;
-        public const int SPANISH = 4;
-        public const int DANISH = 5;
-        public const int NORWEGIAN = 6;
-        public const int ITALIAN = 7;
-        public const int PORTUGUESE = 8;
-        public const int POLISH = 9;
-        public const int SLOVENIAN = 10;
-        public const int AFRIKAANS = 11;
-        public const int SWEDISH = 12;
-        public const int CANADIAN = 13;
+        public const int ENGLISH = ProcessingThreadClass.ENGLISH;
+        public const int FRENCH = ProcessingThreadClass.FRENCH;
+        public const int GERMAN = ProcessingThreadClass.GERMAN;
+        public const int DUTCH = ProcessingThreadClass.DUTCH;
+        public const int SPANISH = ProcessingThreadClass.SPANISH;
+        public const int DANISH = ProcessingThreadClass.DANISH;
+        public const int NORWEGIAN = ProcessingThreadClass.NORWEGIAN;
+        public const int ITALIAN = ProcessingThreadClass.ITALIAN;
+        public const int PORTUGUESE = ProcessingThreadClass.PORTUGUESE;
+        public const int POLISH = ProcessingThreadClass.POLISH;
+        public const int SLOVENIAN = ProcessingThreadClass.SLOVENIAN;
+        public const int AFRIKAANS = ProcessingThreadClass.AFRIKAANS;
+        public const int SWEDISH = ProcessingThreadClass.SWEDISH;
+        public const int CANADIAN = ProcessingThreadClass.CANADIAN;
 
         // Page kinds, as MakeIndex, MakeSurname and HTMLAlphabet number them.
         public const int DIRECTORY_MAIN = 1;
