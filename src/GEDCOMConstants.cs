@@ -1,27 +1,10 @@
 namespace NORLADOR
 {
     /// <summary>
-    /// Numbers shared by the page writers. The language members are the cases of ProducePages,
-    /// the output language indexes of ProcessingThreadClass; each case sets the string offset
-    /// (value * 1000). The TXT members are string-table ids.
+    /// Numbers shared by the page writers. The TXT members are string-table ids.
     /// </summary>
     public class GEDCOMConstants
     {
-        public const int ENGLISH = ProcessingThreadClass.ENGLISH;
-        public const int FRENCH = ProcessingThreadClass.FRENCH;
-        public const int GERMAN = ProcessingThreadClass.GERMAN;
-        public const int DUTCH = ProcessingThreadClass.DUTCH;
-        public const int SPANISH = ProcessingThreadClass.SPANISH;
-        public const int DANISH = ProcessingThreadClass.DANISH;
-        public const int NORWEGIAN = ProcessingThreadClass.NORWEGIAN;
-        public const int ITALIAN = ProcessingThreadClass.ITALIAN;
-        public const int PORTUGUESE = ProcessingThreadClass.PORTUGUESE;
-        public const int POLISH = ProcessingThreadClass.POLISH;
-        public const int SLOVENIAN = ProcessingThreadClass.SLOVENIAN;
-        public const int AFRIKAANS = ProcessingThreadClass.AFRIKAANS;
-        public const int SWEDISH = ProcessingThreadClass.SWEDISH;
-        public const int CANADIAN = ProcessingThreadClass.CANADIAN;
-
         // Page kinds, as MakeIndex, MakeSurname and HTMLAlphabet number them.
         public const int DIRECTORY_MAIN = 1;
         public const int DIRECTORY_DESC = 2;
@@ -57,22 +40,22 @@ namespace NORLADOR
     {
         enumTMUNKNOWN = 0,
         enumEntriesInTokenArray = 130,
-        enumEntriesInLanguageArray = 14,
+        enumEntriesInLanguageArray = ProcessingThreadClass.NUMBER_OF_LANGUAGES,
 
-        enumIndexLanguageEnglish = 0,
-        enumIndexLanguageFrench = 1,
-        enumIndexLanguageGerman = 2,
-        enumIndexLanguageDutch = 3,
-        enumIndexLanguageSpanish = 4,
-        enumIndexLanguageDanish = 5,
-        enumIndexLanguageNorwegian = 6,
-        enumIndexLanguageItalian = 7,
-        enumIndexLanguagePortuguese = 8,
-        enumIndexLanguagePolish = 9,
-        enumIndexLanguageSlovenian = 10,
-        enumIndexLanguageAfrikaans = 11,
-        enumIndexLanguageSwedish = 12,
-        enumIndexLanguageCanadian = 13,
+        enumIndexLanguageEnglish = ProcessingThreadClass.ENGLISH,
+        enumIndexLanguageFrench = ProcessingThreadClass.FRENCH,
+        enumIndexLanguageGerman = ProcessingThreadClass.GERMAN,
+        enumIndexLanguageDutch = ProcessingThreadClass.DUTCH,
+        enumIndexLanguageSpanish = ProcessingThreadClass.SPANISH,
+        enumIndexLanguageDanish = ProcessingThreadClass.DANISH,
+        enumIndexLanguageNorwegian = ProcessingThreadClass.NORWEGIAN,
+        enumIndexLanguageItalian = ProcessingThreadClass.ITALIAN,
+        enumIndexLanguagePortuguese = ProcessingThreadClass.PORTUGUESE,
+        enumIndexLanguagePolish = ProcessingThreadClass.POLISH,
+        enumIndexLanguageSlovenian = ProcessingThreadClass.SLOVENIAN,
+        enumIndexLanguageAfrikaans = ProcessingThreadClass.AFRIKAANS,
+        enumIndexLanguageSwedish = ProcessingThreadClass.SWEDISH,
+        enumIndexLanguageCanadian = ProcessingThreadClass.CANADIAN,
 
         enumDescendencyIndex0 = 0,
         enumDescendencyIndex1 = 1,
@@ -92,10 +75,10 @@ namespace NORLADOR
     /// </summary>
     public enum OutputType
     {
-        FAMILY_TYPE = 1,
-        DESCENDENCY_TYPE = 2,
-        PEDIGREE_TYPE = 3,
-        NOTES_TYPE = 4
+        FAMILY_TYPE = GEDCOMConstants.DIRECTORY_MAIN,
+        DESCENDENCY_TYPE = GEDCOMConstants.DIRECTORY_DESC,
+        PEDIGREE_TYPE = GEDCOMConstants.DIRECTORY_PEDIGREE,
+        NOTES_TYPE = GEDCOMConstants.DIRECTORY_NOTES
     }
 
     /// <summary>

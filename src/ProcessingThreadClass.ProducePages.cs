@@ -192,59 +192,59 @@ namespace NORLADOR
             // default and keeps whatever offset and status text were set before.
             switch (parentThread.currentOutputLanguage)
             {
-                case GEDCOMConstants.ENGLISH:
+                case ENGLISH:
                     theLanguageStringOffset = 0;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2606_DOING_ENGLISH_PAGES);
                     break;
-                case GEDCOMConstants.FRENCH:
+                case FRENCH:
                     theLanguageStringOffset = 1000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2607_DOING_FRENCH_PAGES);
                     break;
-                case GEDCOMConstants.GERMAN:
+                case GERMAN:
                     theLanguageStringOffset = 2000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2608_DOING_GERMAN_PAGES);
                     break;
-                case GEDCOMConstants.DUTCH:
+                case DUTCH:
                     theLanguageStringOffset = 3000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2618_DOING_DUTCH_PAGES);
                     break;
-                case GEDCOMConstants.SPANISH:
+                case SPANISH:
                     theLanguageStringOffset = 4000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2617_DOING_SPANISH_PAGES);
                     break;
-                case GEDCOMConstants.DANISH:
+                case DANISH:
                     theLanguageStringOffset = 5000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2619_DOING_DANISH_PAGES);
                     break;
-                case GEDCOMConstants.NORWEGIAN:
+                case NORWEGIAN:
                     theLanguageStringOffset = 6000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2625_DOING_NORWEGIAN_PAGES);
                     break;
-                case GEDCOMConstants.ITALIAN:
+                case ITALIAN:
                     theLanguageStringOffset = 7000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2629_DOING_ITALIAN_PAGES);
                     break;
-                case GEDCOMConstants.PORTUGUESE:
+                case PORTUGUESE:
                     theLanguageStringOffset = 8000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2632_DOING_PORTUGUESE_PAGES);
                     break;
-                case GEDCOMConstants.POLISH:
+                case POLISH:
                     theLanguageStringOffset = 9000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2636_DOING_POLISH_PAGES);
                     break;
-                case GEDCOMConstants.SLOVENIAN:
+                case SLOVENIAN:
                     theLanguageStringOffset = 10000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(GEDCOMConstants.TXT_2641_DOING_SLOVENIAN_PAGES);
                     break;
-                case GEDCOMConstants.AFRIKAANS:
+                case AFRIKAANS:
                     theLanguageStringOffset = 11000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(12663);
                     break;
-                case GEDCOMConstants.SWEDISH:
+                case SWEDISH:
                     theLanguageStringOffset = 12000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(12669);
                     break;
-                case GEDCOMConstants.CANADIAN:
+                case CANADIAN:
                     theLanguageStringOffset = 13000;
                     parentThread.thePagesBeingDoneNow = LoadDialogLanguageString(12670);
                     break;
@@ -796,7 +796,7 @@ namespace NORLADOR
             {
                 htmlFilename = parentThread._textBoxOutputFile.Text + familySurnameListPage + "." + parentThread.fileExentionString;
                 title = LoadLanguageString(12363) + " " +
-                    ((parentThread.currentOutputLanguage == GEDCOMConstants.PORTUGUESE) ? "<br/>" : "") +
+                    ((parentThread.currentOutputLanguage == PORTUGUESE) ? "<br/>" : "") +
                     "(" + LoadLanguageString((int)StringFlags.LABEL_INDEX) + ")";
             }
             // output desc
@@ -893,7 +893,7 @@ namespace NORLADOR
                         // labels joined by "/" for every other language.
                         if (alpha == '0')
                         {
-                            if (parentThread.currentOutputLanguage == GEDCOMConstants.POLISH)
+                            if (parentThread.currentOutputLanguage == POLISH)
                                 tempStr1 = string.Format("<p><b>{0}</b><br/>", LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD));
                             else
                                 tempStr1 = string.Format("<p><b>{0}/{1}</b><br/>", LoadLanguageString((int)StringFlags.LABEL_reportText_NON_ENGLISH_LETTERS_WITHHELD), LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD));
@@ -915,7 +915,7 @@ namespace NORLADOR
                                 (usingPagePath ? pagePath : ""),
                                 (outputFormat == GEDCOMConstants.DIRECTORY_MAIN ? familyIndexPrefix : outputFormat == GEDCOMConstants.DIRECTORY_DESC ? descendancyIndexPrefix : pedigreeIndexPrefix),
                                 parentThread.fileExentionString,
-                                parentThread.currentOutputLanguage == GEDCOMConstants.POLISH ? LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD) : LoadLanguageString((int)StringFlags.LABEL_reportText_NON_ENGLISH_LETTERS_WITHHELD),
+                                parentThread.currentOutputLanguage == POLISH ? LoadLanguageString((int)StringFlags.LABEL_reportText_CYRILLIC_WITHHELD) : LoadLanguageString((int)StringFlags.LABEL_reportText_NON_ENGLISH_LETTERS_WITHHELD),
                                 sameSurnameOrFirstname);
 
                         SendToOutputFile(tempStr1);
