@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using Microsoft.Win32;
 
 namespace NORLADOR
@@ -109,6 +110,18 @@ namespace NORLADOR
 			// French labels live 1000 IDs above their English ones, so the offset-adjusted ID
 			// selects the language by adding 0 or 1000.
 			return LoadLanguageString(theStringTableID + (labelsInFrench ? 1000 : 0));
+		}
+
+		/// <summary>
+		/// Hands a file, web address or mailto: link to the program the desktop opens it with.
+		/// Mono cannot hand it to the desktop itself, so there xdg-open is asked to.
+		/// </summary>
+		public static void OpenWithDesktop(string target)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", "\"" + target + "\"");
+			else
+				Process.Start(target);
 		}
     }
 }

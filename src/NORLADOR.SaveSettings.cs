@@ -112,18 +112,6 @@ namespace NORLADOR
 			OpenWithDesktop(viewFilesPath.Replace('\\', Path.DirectorySeparatorChar));
 		}
 
-		/// <summary>
-		/// Hands a file, web address or mailto: link to the program the desktop opens it with.
-		/// Mono cannot hand it to the desktop itself, so there xdg-open is asked to.
-		/// </summary>
-		public static void OpenWithDesktop(string target)
-		{
-			if (Environment.OSVersion.Platform == PlatformID.Unix)
-				Process.Start("xdg-open", "\"" + target + "\"");
-			else
-				Process.Start(target);
-		}
-
 
 
 		private void _frenchCheckBox_CheckedChanged(object sender, System.EventArgs e)

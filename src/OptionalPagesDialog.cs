@@ -77,28 +77,26 @@ namespace NORLADOR
         /// Reads a count from its box. A count that is not a whole number above zero is refused
         /// with message 2591, which names the page kind.
         /// </summary>
-        private bool ReadCount(TextBox theTextBox, string theName, ref int theCount)
+        private bool ReadCount(TextBox theTextBox, string theName, out int theCount)
         {
-            int value;
-            if (!int.TryParse(theTextBox.Text, out value) || value < 1)
+            if (!int.TryParse(theTextBox.Text, out theCount) || theCount < 1)
             {
-                MessageBox.Show(string.Format(NORLADOR.LoadDialogLanguageString(2591), theName.Replace("&", "")));
+                MessageBox.Show(string.Format(NORLADOR.LoadDialogLanguageString(2591), theName));
                 theTextBox.Focus();
                 return false;
             }
-            theCount = value;
             return true;
         }
 
         private void _buttonOK_Click(object sender, EventArgs e)
         {
-            int groupsPerPageFamily = 0, groupsPerPageDescendancy = 0, groupsPerPagePedigree = 0, groupsPerPageNotes = 0, namesPerIndexPage = 0;
+            int groupsPerPageFamily, groupsPerPageDescendancy, groupsPerPagePedigree, groupsPerPageNotes, namesPerIndexPage;
 
-            if (!ReadCount(_textBoxGroupsFamily, _checkBoxFamilyPages.Text, ref groupsPerPageFamily)
-                || !ReadCount(_textBoxGroupsDescendancy, _checkBoxDescendancyPages.Text, ref groupsPerPageDescendancy)
-                || !ReadCount(_textBoxGroupsPedigree, _checkBoxPedigreePages.Text, ref groupsPerPagePedigree)
-                || !ReadCount(_textBoxGroupsNotes, _labelNotesPages.Text, ref groupsPerPageNotes)
-                || !ReadCount(_textBoxNamesPerIndexPage, _labelNamesPerIndexPage.Text, ref namesPerIndexPage))
+            if (!ReadCount(_textBoxGroupsFamily, _checkBoxFamilyPages.Text, out groupsPerPageFamily)
+                || !ReadCount(_textBoxGroupsDescendancy, _checkBoxDescendancyPages.Text, out groupsPerPageDescendancy)
+                || !ReadCount(_textBoxGroupsPedigree, _checkBoxPedigreePages.Text, out groupsPerPagePedigree)
+                || !ReadCount(_textBoxGroupsNotes, _labelNotesPages.Text, out groupsPerPageNotes)
+                || !ReadCount(_textBoxNamesPerIndexPage, _labelNamesPerIndexPage.Text, out namesPerIndexPage))
                 return;
 
             if (!_checkBoxFamilyPages.Checked && !_checkBoxDescendancyPages.Checked && !_checkBoxPedigreePages.Checked

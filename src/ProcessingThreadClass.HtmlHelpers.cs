@@ -651,8 +651,6 @@ namespace NORLADOR
 
         private void InsertAntiSpamEmailLink(string email, string divOrSpan)
         {
-            
-
             SendToOutputFile(string.Format("{0}</BR>", email));
         }
 

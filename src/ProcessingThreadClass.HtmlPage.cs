@@ -241,8 +241,14 @@ namespace NORLADOR
             {
                 string s1 = String.Format(LoadDialogLanguageString((int)StringFlags.LABEL_AlerDialog_FILE_CANNOT_BE_CLOSED_CORRECTLY), "NORLADOR");
                 System.Windows.Forms.MessageBox.Show(s1 + "\n\r" + e.Message);
-                if (streamWriterOutput != null)
-                    try { streamWriterOutput.Close(); } catch (Exception) { }
+                try
+                {
+                    if (streamWriterOutput != null)
+                        streamWriterOutput.Close();
+                }
+                catch (Exception)
+                {
+                }
                 streamWriterOutput = null;
                 return false;
             }
