@@ -38,6 +38,8 @@ namespace NORLADOR.Tests
                 .GetField("Instance", BindingFlags.Static | BindingFlags.NonPublic);
             GC.SuppressFinalize(config.GetValue(null));
             config.SetValue(null, Activator.CreateInstance(config.FieldType, Path.Combine(root, "mwf_config")));
+            // xunit runs the tests in an AppDomain of its own; when it unloads, the folder goes.
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Directory.Delete(root, true);
         }
 
         /// <summary>
